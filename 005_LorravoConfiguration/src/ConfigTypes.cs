@@ -8,6 +8,10 @@
         None = 0,
         Wizard = 1,
         Advanced = 2,
-        Both = 3
+        Both = 3,
+        // Kinds of dialog that this program never opens; pages compare them with the dialog's mode.
+        System = 4,
+        General = 8,
+        ConfigOptionsICILensor = 16
     }
 }

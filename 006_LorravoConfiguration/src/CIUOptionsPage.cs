@@ -2,11 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using Lorravo.Configurator;
 
 namespace Lorravo.Configuration
 {
-    public class CIUOptionsPage : Lorravo.Forms.BaseConfigUserControl, IConfigPage
+    public class CIUOptionsPage : BaseConfigUserControl, IConfigPage
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -130,7 +129,7 @@ namespace Lorravo.Configuration
         {
             get
             {
-                return ConfigTypes.Primary;
+                return ConfigTypes.Both;
             }
         }
 
@@ -151,7 +150,7 @@ namespace Lorravo.Configuration
         /// Subscribers through IConfigPage attach to the base class event, so they get the changes
         /// the base class reports.
         /// </summary>
-        event LorravoConfigurator.OptionPageChangeSettings IConfigPage.OnOptionPageChangeSettings
+        event OptionPageChangeSettings IConfigPage.OnOptionPageChangeSettings
         {
             add { base.OnOptionPageChangeSettings += value; }
             remove{ base.OnOptionPageChangeSettings -= value; }

@@ -5,7 +5,6 @@ using Microsoft.DirectX.DirectSound;
 using Lorravo.IniManagement;
 
 
-using Buffer = Microsoft.DirectX.DirectSound.SecondaryBuffer;
 
 namespace Lorravo.Configuration
 {
@@ -89,7 +88,7 @@ namespace Lorravo.Configuration
 
         public ConfigTypes ConfigType
         {
-            get { return ConfigTypes.AgentConfig; }
+            get { return ConfigTypes.Both; }
         }
 
         #endregion

@@ -126,7 +126,7 @@ namespace Lorravo.Configuration
 
         public ConfigTypes ConfigType
         {
-            get { return ConfigTypes.Softkeys; }
+            get { return ConfigTypes.Both; }
         }
 
         public bool Save()

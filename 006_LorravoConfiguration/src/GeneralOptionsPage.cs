@@ -71,7 +71,7 @@ namespace Lorravo.Configuration {
         }
 
         public ConfigTypes ConfigType {
-            get { return ConfigTypes.optional; }
+            get { return ConfigTypes.Both; }
         }
 
         /// <summary>

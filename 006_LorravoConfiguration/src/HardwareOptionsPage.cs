@@ -91,7 +91,7 @@ namespace Lorravo.Configuration {
         #endregion
         #region IConfigPage Members
         public ConfigTypes ConfigType {
-            get { return ConfigTypes.HardwareConfig; }
+            get { return ConfigTypes.Both; }
         }
         #endregion
 

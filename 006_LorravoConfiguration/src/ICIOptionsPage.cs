@@ -101,7 +101,7 @@ namespace Lorravo.Configuration
 
         public ConfigTypes ConfigType
         {
-            get { return Lorravo.Configuration.ConfigTypes.ConfigOptionsICI; }
+            get { return Lorravo.Configuration.ConfigTypes.Both; }
         }
 
         public bool Save()

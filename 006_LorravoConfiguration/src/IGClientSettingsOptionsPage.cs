@@ -163,7 +163,7 @@ namespace Lorravo.Configuration
         {
             // This is the page's own type. It is separate from the parent form's ConfigType, which
             // VisibleChanged checks.
-            get { return ConfigTypes.Integration; }
+            get { return ConfigTypes.Both; }
         }
 
         /// <summary>

@@ -90,7 +90,7 @@ namespace Lorravo.Configuration
 
         public ConfigTypes ConfigType
         {
-            get { return ConfigTypes.Conditional; }
+            get { return ConfigTypes.Both; }
         }
 
         /// <summary>

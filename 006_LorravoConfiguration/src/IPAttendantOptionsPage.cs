@@ -105,7 +105,7 @@ namespace Lorravo.Configuration
 
         public ConfigTypes ConfigType
         {
-            get { return ConfigTypes.switchboard; }
+            get { return ConfigTypes.Both; }
         }
 
         public bool Save()

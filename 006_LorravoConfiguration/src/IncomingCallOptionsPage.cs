@@ -90,7 +90,7 @@ namespace Lorravo.Configuration
 
         public ConfigTypes ConfigType
         {
-            get { return ConfigTypes.Available; }
+            get { return ConfigTypes.Both; }
         }
 
         public bool Save()

@@ -230,7 +230,7 @@ namespace Lorravo.Configuration
 
         public ConfigTypes ConfigType
         {
-            get { return ConfigTypes.ConfigurationOption; }
+            get { return ConfigTypes.Both; }
         }
 
 

@@ -61,7 +61,7 @@ namespace Lorravo.Configuration {
             set { _isAnAvailableOption = value; }
         }
 
-        public ConfigTypes ConfigType { get { return ConfigTypes.optional; } }
+        public ConfigTypes ConfigType { get { return ConfigTypes.Both; } }
 
         /// <summary>
         /// Save settings to file

@@ -158,7 +158,7 @@ namespace Lorravo.Configuration
 
         public ConfigTypes ConfigType
         {
-            get { return ConfigTypes.Options; }
+            get { return ConfigTypes.Both; }
         }
         #endregion Properties
 

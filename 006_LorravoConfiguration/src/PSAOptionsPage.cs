@@ -80,7 +80,7 @@ namespace Lorravo.Configuration
 
         public ConfigTypes ConfigType
         {
-            get { return ConfigTypes.PSA; }
+            get { return ConfigTypes.Both; }
         }
 
         public bool Save()

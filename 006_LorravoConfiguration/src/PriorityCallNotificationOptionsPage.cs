@@ -459,7 +459,7 @@ namespace Lorravo.Configuration
 
         public ConfigTypes ConfigType
         {
-            get { return ConfigTypes.NONE; }
+            get { return ConfigTypes.Both; }
         }
 
         /// <summary>

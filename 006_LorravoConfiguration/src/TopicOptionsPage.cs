@@ -130,7 +130,7 @@ namespace Lorravo.Configuration
         public ConfigTypes ConfigType
         {
             // Unlike the IG client page, this page is of the Application type.
-            get { return ConfigTypes.Application; }
+            get { return ConfigTypes.Both; }
         }
 
         /// <summary>

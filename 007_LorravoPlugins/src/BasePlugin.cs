@@ -1,5 +1,4 @@
 using Lorravo.Resources.Language;
-using Lorravo.Resources.Configuration;
 
 
 namespace Lorravo.Plugins

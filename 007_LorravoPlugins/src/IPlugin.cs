@@ -1,6 +1,5 @@
 using Lorravo.Resources;
 using Lorravo.Resources.Language;
-using Lorravo.Resources.Configuration;
 
 namespace Lorravo.Plugins
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using LorravoConfigurator;
 using System.IO;
 using System.Xml;
 using Lorravo.Configuration;

@@ -1,8 +1,6 @@
 using Lorravo.Resources.Language;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Lorravo.Resources.Icons;
-using Lorravo.Resources.Language.WinFormsControls;
 
 namespace Lorravo.Configuration
 {
@@ -100,7 +98,7 @@ namespace Lorravo.Configuration
 
         public ConfigTypes ConfigType
         {
-            get { return ConfigTypes.User; }
+            get { return ConfigTypes.Both; }
         }
 
         /// <summary>

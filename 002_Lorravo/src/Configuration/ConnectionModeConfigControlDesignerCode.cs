@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using Lorravo.Resources.Language;
-using Lorravo.Resources.Language.WinFormsControls;
-using Lorravo.Resources.Icons;
 
 namespace Lorravo.Configuration
 {

@@ -76,7 +76,7 @@ namespace Lorravo.Configuration
 
         public ConfigTypes ConfigType
         {
-            get { return ConfigTypes.Client; }
+            get { return ConfigTypes.Both; }
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Lorravo.Plugins;
 using Lorravo.Branding;
 using Lorravo.Resources.Language;
-using Lorravo.Resources.Icons;
 using Lorravo.Configuration;
 
 namespace Lorravo.Configuration
