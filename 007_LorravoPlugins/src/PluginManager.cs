@@ -502,8 +502,9 @@ namespace Lorravo.Plugins
                     {
                         LogManager.Chapter(MethodInfo.GetCurrentMethod().Module.Name).InfoFormat("Checking Assembly '{0}'", file.Name);
                         // The assembly stays loaded for the process lifetime even without plugins;
-                        // an exception here ends the scan of the remaining files.
-                        assembly = Assembly.LoadFrom(directory + "\\" + file.Name);
+                        // an exception here ends the scan of the remaining files. Its full path
+                        // lets Mono find the assembly's .dll.config (a dllmap) beside it.
+                        assembly = Assembly.LoadFrom(file.FullName);
 
                         if (this.LoadPlugins(assembly, file.Name))
                         {
