@@ -842,6 +842,7 @@ namespace Lorravo.Configuration
                 tableLayoutPanelPageHolder.ColumnStyles[0].Width = 0;
                 buttonAdvancedWizardToggle.Text = "Advanced";
                 buttonApply.Enabled = false;
+                buttonApply.Visible = false;
             }
             else
             {
@@ -849,6 +850,7 @@ namespace Lorravo.Configuration
                 treeViewConfigOptionPages.Visible = true;
                 tableLayoutPanelPageHolder.ColumnStyles[0].Width = _previousTreeViewWidth;
                 buttonAdvancedWizardToggle.Text = "Wizard";
+                buttonApply.Visible = true;
             }
 
             // Requires a selected node, since SelectedNode is used below without a null check.

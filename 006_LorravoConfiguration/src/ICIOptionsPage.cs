@@ -496,7 +496,7 @@ namespace Lorravo.Configuration
                         // row a larger number than every PCN row. For example, with PCN rows at 2
                         // and 3 and non-PCN rows at 5 and 8, a PCN row may be at most 4 and a
                         // non-PCN row at least 4.
-                        if ((currentPriority < 0) || (currentPriority > 20)
+                        if ((currentPriority < 1) || (currentPriority > 20)
                             || ((PCN_Enabled) && (currentPriority >= highestPriority_PCN_WhenFalse)))
                         {
                             DisplayDataError(e.RowIndex, e.ColumnIndex);
@@ -645,7 +645,7 @@ namespace Lorravo.Configuration
                         this.dataGridViewICI[_buttonColumnName, e.RowIndex].Style.SelectionBackColor = this.colorDialog.Color;
                         // Writing Value in code does not raise CurrentCellDirtyStateChanged, so
                         // the change is reported explicitly.
-                        this.dataGridViewICI[_optionsLoader.IciColourColumnName, e.RowIndex].Value = this.colorDialog.Color.ToArgb();
+                        this.dataGridViewICI[_optionsLoader.IciColourColumnName, e.RowIndex].Value = System.Drawing.ColorTranslator.ToWin32(this.colorDialog.Color);
                         this.ContentChanged(sender, e);
                     }
                 }

@@ -26,6 +26,8 @@ namespace Lorravo.Configuration
         {
             InitializeComponent();
             _optionsLoader = optionsLoader;
+            // The sound cards the Hardware page loaded; Reload selects the saved one among them.
+            comboBoxAudioDevice.Items.AddRange(_optionsLoader.HardwareSoundCards.ToArray());
             Reload();
             SettingsHaveLoaded = true;
         }

@@ -441,7 +441,7 @@ namespace Lorravo.Configuration
         /// </summary>
         private void AddButtonClicked(Object sender, EventArgs e)
         {
-            if (_optionsLoader.NumberPlanDataTable.Rows.Count >= 99)
+            if (_optionsLoader.NumberPlanDataTable.Rows.Count >= 100)
             {
                 MessageBox.Show("You cannot have more than 100 number plans.", CopyOfParentConfigFormCommon.ApplicationTitle + " - Configuration - " + CopyOfParentConfigFormCommon.ConfigType + " - Maximum number plans reached", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;

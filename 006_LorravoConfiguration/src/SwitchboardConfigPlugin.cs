@@ -39,6 +39,7 @@ namespace Lorravo.Configuration
             _configurationPages.Add(new FLEXOptionsPage(_optionsLoader));
             _configurationPages.Add(new NumbersOptionsPage(_optionsLoader));
             _configurationPages.Add(new GeneralOptionsPage(_optionsLoader));
+            _configurationPages.Add(new IncomingCallOptionsPage(_optionsLoader));
         }
 
         #region IPlugin Members

@@ -1259,10 +1259,10 @@ namespace Lorravo.Configuration
                 _intuitionGatewaysDataTable.Columns[IntuitionGatewayRemoteIPColumnName].DataType = System.Type.GetType("System.String");
 
                 _intuitionGatewaysDataTable.Columns.Add(this.IntuitionGatewayRemoteMsgPortColumnName);
-                _intuitionGatewaysDataTable.Columns[IntuitionGatewayRemoteMsgPortColumnName].DataType = System.Type.GetType("System.Int16");
+                _intuitionGatewaysDataTable.Columns[IntuitionGatewayRemoteMsgPortColumnName].DataType = System.Type.GetType("System.Int32");
 
                 _intuitionGatewaysDataTable.Columns.Add(this.RemoteH323PortColumnName);
-                _intuitionGatewaysDataTable.Columns[RemoteH323PortColumnName].DataType = System.Type.GetType("System.Int16");
+                _intuitionGatewaysDataTable.Columns[RemoteH323PortColumnName].DataType = System.Type.GetType("System.Int32");
 
                 _intuitionGatewaysDataTable.Columns.Add(this.IntuitionGatewayIsDefaultColumnName);
                 _intuitionGatewaysDataTable.Columns[IntuitionGatewayIsDefaultColumnName].DataType = System.Type.GetType("System.Boolean");
@@ -1991,13 +1991,17 @@ namespace Lorravo.Configuration
             SetListOfTypesOfService();
             SetListOfSoundCardsShortNames();
 
+            _igClientJitterBufferSize = Convert.ToInt32(_igClientJitterBufferSizeDefault);
+            _igClientCodec = _igClientCodecDefault;
+            _igClientTypeOfService = _igClientTypesOfService[Convert.ToInt16(_igClientTypeOfServiceDefault)];
+            _igClientVoiceAudioDevice = _igClientVoiceAudioDeviceDefault;
+
             foreach (string _name in _categoriesNamesList)
             {
                 _categoryName = _name;
                 _keysNamesList = _iniFile.GetKeys(_iniFilePath, _categoryName);
-                // Keys are read only when listed under their category. A missing key leaves its
-                // field at the previous value rather than the default given here, and an absent
-                // category leaves all its fields untouched.
+                // Keys are read only when listed under their category. A missing key, or an
+                // absent category, leaves its fields at the defaults set above.
                 if (_categoryName == _hardwareGatewayClientIniCategoryName)
                 {
                     foreach (string key in _keysNamesList)
