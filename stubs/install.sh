@@ -4,6 +4,7 @@
 # (MONO_REGISTRY_PATH) the two values the installer leaves behind:
 #   HKLM\Software\Teldevan\Operator Module                    Data Directory = the data folder
 #   HKLM\Software\Microsoft\Windows\CurrentVersion\RunOnce    ConfigWizard.exe (a save removes it)
+# and the key HKLM\Software\ODBC\ODBC.INI that Windows always has, where the Database page saves.
 # Usage: stubs/install.sh DATA_FOLDER
 set -e
 DATA_DIRECTORY=$(realpath -m "${1:?usage: $0 DATA_FOLDER}")
@@ -14,4 +15,5 @@ using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\T
     key.SetValue("Data Directory", System.Environment.GetEnvironmentVariable("DATA_DIRECTORY"));
 using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\RunOnce"))
     key.SetValue("ConfigWizard.exe", "ConfigWizard.exe");
+Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\ODBC\ODBC.INI").Close();
 '

@@ -37,8 +37,7 @@ namespace Lorravo.Configuration
         /// </summary>
         private const string _codecTableName = "Codec";
         /// <summary>
-        /// The table and column names are joined as "Codec.Names" and "Codec.Values" for the combo
-        /// box binding, so renaming a constant changes the binding path too.
+        /// The column names are the combo box's display and value members.
         /// </summary>
         private const string _codecNamesColumnName = "Names";
         private const string _codecValuesColumnName = "Values";
@@ -299,11 +298,11 @@ namespace Lorravo.Configuration
                     }
                 }
                 ds.Tables.Add(tableCodec);
-                // The data source is the DataSet, not the table, so both members must be qualified
-                // with the table name, e.g. "Codec.Names".
-                comboBoxCodec.DataSource = ds;
-                comboBoxCodec.DisplayMember = tableCodec.TableName + "." + _codecNamesColumnName;
-                comboBoxCodec.ValueMember = tableCodec.TableName + "." + _codecValuesColumnName;
+                // Bound to the table itself, so the members are plain column names (Mono's
+                // combo box does not follow a "Codec.Names" path through the DataSet).
+                comboBoxCodec.DataSource = tableCodec;
+                comboBoxCodec.DisplayMember = _codecNamesColumnName;
+                comboBoxCodec.ValueMember = _codecValuesColumnName;
 
                 // Matched against the Values column, not the displayed names.
                 comboBoxCodec.SelectedValue = _optionsLoader.IgClientCodec;
