@@ -116,9 +116,33 @@ namespace Lorravo.Tests
         /// <summary>
         /// Raises an event handler of the owner, such as a Leave or Click handler.
         /// </summary>
-        public static void Raise(object owner, string handler)
+        public static void Raise(object owner, string handler, EventArgs e = null)
         {
-            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, EventArgs.Empty });
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, e ?? EventArgs.Empty });
+        }
+    }
+
+    /// <summary>
+    /// Answers the modal dialog that an action opens, as the user would, once it is shown.
+    /// </summary>
+    static class Modal
+    {
+        public static void Answer(Action open, Action<Form> answer)
+        {
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal);
+                    if (dialog != null)
+                    {
+                        timer.Stop();
+                        answer(dialog);
+                    }
+                };
+                timer.Start();
+                open();
+            }
         }
     }
 }

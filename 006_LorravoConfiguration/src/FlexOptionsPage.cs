@@ -244,20 +244,17 @@ namespace Lorravo.Configuration
                 _dataTableFlexList.Rows.Add(new Object[] { _optionsLoader.FlexList[i, 1], _optionsLoader.FlexList[i, 0] });
             }
 
-            // The table must be in the DataSet before the combo columns bind to it, because their
-            // members are given as table.column paths within that DataSet.
             _dataSetFlexList.Tables.Add(_dataTableFlexList);
 
             #region Initialize combobox cell data
-            _comboBoxColumnFlexFeature.DataSource = _dataSetFlexList;
-            _comboBoxColumnFlexFeature.DisplayMember = _flexListTableName + "." + _flexListFeatureColumnName;
-            // Display and value are the same column, so a combo cell's Value is the shown text
-            // itself. UpdateCellValues compares against that text.
-            _comboBoxColumnFlexFeature.ValueMember = _flexListTableName + "." + _flexListFeatureColumnName;
-
-            _comboBoxColumnFlexName.DataSource = _dataSetFlexList;
-            _comboBoxColumnFlexName.DisplayMember = _flexListTableName + "." + _flexListNameColumnName;
-            _comboBoxColumnFlexName.ValueMember = _flexListTableName + "." + _flexListNameColumnName;
+            // The combo cells list the table's texts as plain items (Mono's combo cells show
+            // nothing bound through a DataSource), so a cell's Value is the shown text itself.
+            // UpdateCellValues compares against that text.
+            foreach (DataRow flexListRow in _dataTableFlexList.Rows)
+            {
+                _comboBoxColumnFlexFeature.Items.Add(flexListRow[_flexListFeatureColumnName].ToString());
+                _comboBoxColumnFlexName.Items.Add(flexListRow[_flexListNameColumnName].ToString());
+            }
             #endregion
 
             #endregion
@@ -379,11 +376,6 @@ namespace Lorravo.Configuration
                 return;
             }
 
-            // Processing only continues once the grid has lost focus at least once.
-            if (_isDoNotReloadFlexFeatures == false)
-            {
-                return;
-            }
             #endregion
 
             int nameColumn = -1;
