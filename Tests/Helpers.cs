@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -123,22 +124,20 @@ namespace Lorravo.Tests
     }
 
     /// <summary>
-    /// Answers the modal dialog that an action opens, as the user would, once it is shown.
+    /// Answers each modal dialog that an action opens, as the user would, once it is shown.
     /// </summary>
     static class Modal
     {
         public static void Answer(Action open, Action<Form> answer)
         {
+            HashSet<Form> answered = new HashSet<Form>();
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += delegate
                 {
                     Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal);
-                    if (dialog != null)
-                    {
-                        timer.Stop();
+                    if (dialog != null && answered.Add(dialog))
                         answer(dialog);
-                    }
                 };
                 timer.Start();
                 open();
