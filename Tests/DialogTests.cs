@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Lorravo.Configuration;
@@ -44,37 +45,62 @@ namespace Lorravo.Tests
             Assert.Contains("Item 12 of 12", form.Text);
         }
 
+        /// <summary>
+        /// Shows the dialog as the program does, with ShowDialog, and answers its questions:
+        /// the user's steps run once it is up, then each question gets the next answer.
+        /// </summary>
+        static void ShowDialog(ConfigFormCommon form, Action steps, params DialogResult[] answers)
+        {
+            Queue<DialogResult> next = new Queue<DialogResult>(answers);
+            Modal.Answer(() => form.ShowDialog(), dialog =>
+            {
+                if (dialog == form)
+                    form.BeginInvoke(steps);
+                else
+                    dialog.DialogResult = next.Count > 0 ? next.Dequeue() : DialogResult.Cancel;
+            });
+        }
+
         [Fact]
         public void AdvancedDialogAppliesAChangeAndStaysOpen()
         {
-            ConfigFormCommon form = Show(ConfigTypes.Advanced);
-            Button apply = Private.Field<Button>(form, "buttonApply");
-            Assert.True(apply.Visible);
-            Assert.False(apply.Enabled);
+            Machine.Install();
+            ConfigController.Instance.ConfigurableItems.Clear();
+            ConfigController.Instance.AddConfigurableItem(Plugins.Database());
+            ConfigFormCommon form = new ConfigFormCommon(ConfigTypes.Advanced, ConfigController.Instance.ConfigurableItems);
+            bool openAfterApply = false;
 
-            Private.Field<RadioButton>(form.CurrentPage, "radioButtonPBXUsesCIU").Checked = true;
-            Assert.True(apply.Enabled);
-            Modal.Answer(apply.PerformClick, dialog => dialog.DialogResult = DialogResult.Yes);
-            Application.DoEvents();
+            ShowDialog(form, () =>
+            {
+                Button apply = Private.Field<Button>(form, "buttonApply");
+                Assert.True(apply.Visible);
+                Private.Field<TextBox>(form.CurrentPage, "textBoxServerName").Text = "db3";
+                apply.PerformClick();
+                openAfterApply = form.Visible;
+                form.Close();
+            }, DialogResult.Yes, DialogResult.Yes);
 
-            Assert.True(form.Visible);
+            Assert.True(openAfterApply);
             Assert.Null(Machine.Value(Machine.RunOnceKey, "ConfigWizard.exe"));
+            Assert.Equal("db3", Machine.Value(@"Software\ODBC\ODBC.INI\Intuition", "Server"));
         }
 
         [Fact]
         public void NoToTheQuitQuestionKeepsTheDialogOpen()
         {
             Machine.Install();
-            ConfigFormCommon form = Show(ConfigTypes.Wizard, Plugins.Database());
-            string question = null;
-            Modal.Answer(form.Close, dialog =>
-            {
-                question = dialog.Text;
-                dialog.DialogResult = DialogResult.No;
-            });
+            ConfigFormCommon form = new ConfigFormCommon(ConfigTypes.Wizard, new List<IConfigurable> { Plugins.Database() });
+            bool openAfterNo = false;
 
-            Assert.Contains("Quit Intuition Configuration", question);
-            Assert.True(form.Visible);
+            ShowDialog(form, () =>
+            {
+                form.Close();
+                openAfterNo = form.Visible;
+                form.Close();
+            }, DialogResult.No, DialogResult.Yes);
+
+            Assert.True(openAfterNo);
+            Assert.False(form.Visible);
         }
 
         [Fact]

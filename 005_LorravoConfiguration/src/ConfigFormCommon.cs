@@ -1720,26 +1720,26 @@ namespace Lorravo.Configuration
         /// </summary>
         public void Save()
         {
-            // On a form shown with ShowDialog, the DialogResult assignment below ends the dialog
-            // once the current handler returns. This flag makes the FormClosing that follows skip
-            // the quit prompt.
+            // On a form shown with ShowDialog, the DialogResult assignment below ends the dialog.
+            // This flag makes the FormClosing that follows skip the quit prompt.
             _isFormCloseDialogSuppressed = true;
             string strDialogMsg = "You have asked to Apply your changes." + "\n" + "\n" +
                    "All previous configuration settings will be lost." + "\n" + "\n" +
                    "Are you sure that you wish to continue?";
-            DialogResult = MessageBox.Show(strDialogMsg, ApplicationTitle + " - Configuration - " + _configType + " - Apply Intuition Configuration",
+            DialogResult answer = MessageBox.Show(strDialogMsg, ApplicationTitle + " - Configuration - " + _configType + " - Apply Intuition Configuration",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-            if (DialogResult == DialogResult.Yes)
+            // Set before the assignment, because Mono carries out a modal form's close as soon as
+            // DialogResult is set. FormClosing then cancels that close.
+            if (answer != DialogResult.Yes)
+            {
+                _preventFormClosing = true;
+            }
+            DialogResult = answer;
+
+            if (answer == DialogResult.Yes)
             {
                 ConfigController.Instance.SaveOptions(_configType);
-            }
-            else
-            {
-                // This runs after the assignment but is still in time, because the close is
-                // carried out only after the handler returns. FormClosing then cancels that close.
-                _preventFormClosing = true;
-                return;
             }
         }
 
