@@ -190,10 +190,7 @@ namespace Lorravo.Tests
         [Fact]
         public void NumbersPageKeepsThePlansAndTheirCount()
         {
-            // A plan saved before: Mono's grid has no current cell to move from in an empty list.
             Machine.Install();
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SwitchboardKey))
-                key.SetValue("NumberPlan0000", "1XXX");
             IConfigurable plugin = Plugins.Switchboard();
             NumbersOptionsPage page = new Dialog(plugin).Open<NumbersOptionsPage>(plugin);
             SwitchboardOptionsLoader loader = Loader(page);
@@ -208,8 +205,8 @@ namespace Lorravo.Tests
             Assert.True(page.Save());
 
             DataTable plans = Loader(Plugins.Switchboard().Page<NumbersOptionsPage>()).NumberPlanDataTable;
-            Assert.Equal(new[] { "1XXX", "2XXX", "9#" }, plans.Rows.Cast<DataRow>().Select(row => row[loader.NumberPlanColumnName]));
-            Assert.Equal(3, Machine.Value(SwitchboardKey, "NumberPlanEntries"));
+            Assert.Equal(new[] { "2XXX", "9#" }, plans.Rows.Cast<DataRow>().Select(row => row[loader.NumberPlanColumnName]));
+            Assert.Equal(2, Machine.Value(SwitchboardKey, "NumberPlanEntries"));
         }
 
         [Fact]

@@ -387,7 +387,8 @@ namespace Lorravo.Configuration
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoSize = true;
+            // Not AutoSize: Mono then lays the docked panels out at their own size, not the form's.
+            this.AutoSize = false;
             this.ClientSize = new System.Drawing.Size(830, 250);
             this.Controls.Add(this.panelMain);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));

@@ -391,9 +391,10 @@ namespace Lorravo.Configuration
         /// </summary>
         private void moveToCell(Int32 column, Int32 row)
         {
-            // CurrentCell must not be null here. The old cell is deselected first so only the
-            // target cell stays highlighted.
-            dataGridViewNumberPlan.CurrentCell.Selected = false;
+            // The old cell is deselected first so only the target cell stays highlighted. Mono's
+            // grid has no current cell yet when the first plan is added to an empty list.
+            if (dataGridViewNumberPlan.CurrentCell != null)
+                dataGridViewNumberPlan.CurrentCell.Selected = false;
             dataGridViewNumberPlan.CurrentCell = dataGridViewNumberPlan[column, row];
             dataGridViewNumberPlan.CurrentCell.Selected = true;
         }
