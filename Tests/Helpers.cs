@@ -88,6 +88,15 @@ namespace Lorravo.Tests
             _form.Show();
         }
 
+        /// <summary>
+        /// A new switchboard plug-in, as at a start of the program, opened at one of its pages.
+        /// </summary>
+        public static T Switchboard<T>() where T : IConfigPage
+        {
+            IConfigurable plugin = Plugins.Switchboard();
+            return new Dialog(plugin).Open<T>(plugin);
+        }
+
         public T Open<T>(IConfigurable plugin) where T : IConfigPage
         {
             T page = plugin.Page<T>();

@@ -19,12 +19,6 @@ namespace Lorravo.Tests
             return Private.Field<DataGridView>(page, grid);
         }
 
-        static T Open<T>() where T : IConfigPage
-        {
-            IConfigurable plugin = Plugins.Switchboard();
-            return new Dialog(plugin).Open<T>(plugin);
-        }
-
         static bool Refused(DataGridView grid, string column, int value)
         {
             grid.CurrentCell = grid[column, 0];
@@ -42,7 +36,7 @@ namespace Lorravo.Tests
             Machine.Install();
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Machine.RootKey + @"\Switchboard"))
                 key.SetValue("PCN Enabled", 1);
-            ICIOptionsPage page = Open<ICIOptionsPage>();
+            ICIOptionsPage page = Dialog.Switchboard<ICIOptionsPage>();
             DataGridView grid = Grid(page, "dataGridViewICI");
             SwitchboardOptionsLoader loader = Private.Field<SwitchboardOptionsLoader>(page, "_optionsLoader");
             foreach (DataRow row in loader.IciDataTable.Rows)
@@ -58,7 +52,7 @@ namespace Lorravo.Tests
         public void GatewayPortsRunFrom300To65535()
         {
             Machine.Install();
-            IntuitionGatewayOptionsPage page = Open<IntuitionGatewayOptionsPage>();
+            IntuitionGatewayOptionsPage page = Dialog.Switchboard<IntuitionGatewayOptionsPage>();
             DataGridView grid = Grid(page, "dataGridViewIntuitionGateways");
             SwitchboardOptionsLoader loader = Private.Field<SwitchboardOptionsLoader>(page, "_optionsLoader");
 
@@ -78,7 +72,7 @@ namespace Lorravo.Tests
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Machine.RootKey + @"\Switchboard"))
                 for (int i = 0; i < 99; i++)
                     key.SetValue(string.Format("NumberPlan{0:0000}", i), (1000 + i).ToString());
-            NumbersOptionsPage page = Open<NumbersOptionsPage>();
+            NumbersOptionsPage page = Dialog.Switchboard<NumbersOptionsPage>();
             DataTable plans = Private.Field<SwitchboardOptionsLoader>(page, "_optionsLoader").NumberPlanDataTable;
             Assert.Equal(99, plans.Rows.Count);
 

@@ -43,8 +43,7 @@ namespace Lorravo.Tests
         public void GatewayPageKeepsItsTableAndTheDefaultGateway()
         {
             string dataDirectory = Machine.Install();
-            IConfigurable plugin = Plugins.Switchboard();
-            IntuitionGatewayOptionsPage page = new Dialog(plugin).Open<IntuitionGatewayOptionsPage>(plugin);
+            IntuitionGatewayOptionsPage page = Dialog.Switchboard<IntuitionGatewayOptionsPage>();
             SwitchboardOptionsLoader loader = Loader(page);
             DataGridView grid = Private.Field<DataGridView>(page, "dataGridViewIntuitionGateways");
             Private.Raise(page, "buttonAddGateway_Click");
@@ -66,8 +65,7 @@ namespace Lorravo.Tests
         public void IGClientPageStartsFromItsDefaultsAndKeepsWhatIsSet()
         {
             Machine.Install();
-            IConfigurable plugin = Plugins.Switchboard();
-            IGClientSettingsOptionsPage page = new Dialog(plugin).Open<IGClientSettingsOptionsPage>(plugin);
+            IGClientSettingsOptionsPage page = Dialog.Switchboard<IGClientSettingsOptionsPage>();
             TextBox jitter = Private.Field<TextBox>(page, "textBoxJitterBufferSize");
             ComboBox codec = Private.Field<ComboBox>(page, "comboBoxCodec");
             Assert.Equal("90", jitter.Text);
@@ -89,8 +87,7 @@ namespace Lorravo.Tests
         public void IPAttendantsPageAddsEditsAndDeletesServers()
         {
             Machine.Install();
-            IConfigurable plugin = Plugins.Switchboard();
-            IPAttendantOptionsPage page = new Dialog(plugin).Open<IPAttendantOptionsPage>(plugin);
+            IPAttendantOptionsPage page = Dialog.Switchboard<IPAttendantOptionsPage>();
             ListView list = Private.Field<ListView>(page, "ListViewIPAttendants");
             foreach (string uri in new[] { "sip:one@pbx", "sip:two@pbx", "sip:three@pbx" })
                 Modal.Answer(() => Private.Raise(page, "ButtonAddIPAttendant_Click"), dialog =>
@@ -121,16 +118,14 @@ namespace Lorravo.Tests
         public void IPAttendantClientPageKeepsTheDeviceAndHeadsetIntegration()
         {
             Machine.Install();
-            IConfigurable plugin = Plugins.Switchboard();
-            IPAttendantClientSettingsOptionsPage page = new Dialog(plugin).Open<IPAttendantClientSettingsOptionsPage>(plugin);
+            IPAttendantClientSettingsOptionsPage page = Dialog.Switchboard<IPAttendantClientSettingsOptionsPage>();
             Private.Field<ComboBox>(page, "comboBoxVoiceAudioDevice").Text = "Headset";
             Private.Field<CheckBox>(page, "checkBoxIntegrateWithNortelDevice").Checked = true;
             Private.Raise(page, "groupBoxVoiceSettings_Leave");
 
             Assert.True(page.Save());
 
-            IConfigurable restarted = Plugins.Switchboard();
-            IPAttendantClientSettingsOptionsPage reloaded = new Dialog(restarted).Open<IPAttendantClientSettingsOptionsPage>(restarted);
+            IPAttendantClientSettingsOptionsPage reloaded = Dialog.Switchboard<IPAttendantClientSettingsOptionsPage>();
             Assert.Equal("Headset", Private.Field<ComboBox>(reloaded, "comboBoxVoiceAudioDevice").Text);
             Assert.True(Private.Field<CheckBox>(reloaded, "checkBoxIntegrateWithNortelDevice").Checked);
         }
@@ -141,8 +136,7 @@ namespace Lorravo.Tests
             Machine.Install();
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SwitchboardKey))
                 key.SetValue("PCN Enabled", 1);
-            IConfigurable plugin = Plugins.Switchboard();
-            ICIOptionsPage page = new Dialog(plugin).Open<ICIOptionsPage>(plugin);
+            ICIOptionsPage page = Dialog.Switchboard<ICIOptionsPage>();
             SwitchboardOptionsLoader loader = Loader(page);
             DataGridView grid = Private.Field<DataGridView>(page, "dataGridViewICI");
             grid[loader.IciTextColumnName, 4].Value = "Reception";
@@ -156,8 +150,7 @@ namespace Lorravo.Tests
 
             Assert.True(page.Save());
 
-            IConfigurable restarted = Plugins.Switchboard();
-            ICIOptionsPage reloaded = new Dialog(restarted).Open<ICIOptionsPage>(restarted);
+            ICIOptionsPage reloaded = Dialog.Switchboard<ICIOptionsPage>();
             DataRow row = Loader(reloaded).IciDataTable.Rows[4];
             Assert.Equal("Reception", row[loader.IciTextColumnName]);
             Assert.Equal("1", row[loader.IciPriorityColumnName].ToString());
@@ -170,8 +163,7 @@ namespace Lorravo.Tests
         public void FlexPageKeepsAFeatureInASlot()
         {
             Machine.Install();
-            IConfigurable plugin = Plugins.Switchboard();
-            FLEXOptionsPage page = new Dialog(plugin).Open<FLEXOptionsPage>(plugin);
+            FLEXOptionsPage page = Dialog.Switchboard<FLEXOptionsPage>();
             SwitchboardOptionsLoader loader = Loader(page);
             DataGridView grid = Private.Field<DataGridView>(page, "dataGridViewFlex");
             grid.CurrentCell = grid["FlexFeatureComboBoxColumnName", 2];
@@ -191,8 +183,7 @@ namespace Lorravo.Tests
         public void NumbersPageKeepsThePlansAndTheirCount()
         {
             Machine.Install();
-            IConfigurable plugin = Plugins.Switchboard();
-            NumbersOptionsPage page = new Dialog(plugin).Open<NumbersOptionsPage>(plugin);
+            NumbersOptionsPage page = Dialog.Switchboard<NumbersOptionsPage>();
             SwitchboardOptionsLoader loader = Loader(page);
             DataGridView grid = Private.Field<DataGridView>(page, "dataGridViewNumberPlan");
             foreach (string plan in new[] { "2XXX", "9#" })
