@@ -166,12 +166,13 @@ namespace Lorravo.Tests
             FLEXOptionsPage page = Dialog.Switchboard<FLEXOptionsPage>();
             SwitchboardOptionsLoader loader = Loader(page);
             DataGridView grid = Private.Field<DataGridView>(page, "dataGridViewFlex");
-            grid.CurrentCell = grid["FlexFeatureComboBoxColumnName", 2];
+            grid.CurrentCell = grid["FlexNameComboBoxColumnName", 2];
             grid.BeginEdit(false);
-            ComboBox feature = (ComboBox)grid.EditingControl;
-            feature.SelectedIndex = feature.FindStringExact("BVR");
-            // The grid reports the pick as a dirty cell, which Mono's grid does not raise itself.
-            Private.Raise(page, "dataGridViewFlex_CurrentCellDirtyStateChanged");
+            ComboBox name = (ComboBox)grid.EditingControl;
+            name.SelectedIndex = name.FindStringExact("Busy Verify");
+            // Leaving the cell ends the edit, as moving to another slot or page does.
+            grid.CurrentCell = grid["FlexFeatureComboBoxColumnName", 2];
+            Assert.Equal("BVR", grid.CurrentCell.Value);
 
             Assert.True(page.Save());
 

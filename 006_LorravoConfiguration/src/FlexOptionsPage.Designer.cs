@@ -58,6 +58,7 @@ namespace Lorravo.Configuration
             this.dataGridViewFlex.TabIndex = 7;
             this.dataGridViewFlex.Leave += new System.EventHandler(this.dataGridViewFlex_Leave);
             this.dataGridViewFlex.CurrentCellDirtyStateChanged += new System.EventHandler(this.dataGridViewFlex_CurrentCellDirtyStateChanged);
+            this.dataGridViewFlex.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewFlex_CellEndEdit);
             this.dataGridViewFlex.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridViewFlex_DataError);
             // 
             // FLEXOptionsPage

@@ -343,6 +343,20 @@ namespace Lorravo.Configuration
                 UpdateCellValues();
             }
         }
+
+        /// <summary>
+        /// Mono's grid raises no dirty-state change for a combo cell, only this when the cell is
+        /// left, so the pick is paired and written here as well.
+        /// </summary>
+        private void dataGridViewFlex_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            if (SettingsHaveLoaded == true)
+            {
+                ContentChanged(sender, e);
+
+                UpdateCellValues();
+            }
+        }
         /// <summary>
         /// This keeps Feature and Name of the current row paired. It looks up the edited combo's
         /// text in the Flex list and sets the other combo from the same list row. It then writes
