@@ -48,8 +48,13 @@ namespace Lorravo.Tests
             loader.OverwriteExisting = true;
             Assert.False(loader.AddTextValue("NAME", "third"));
             Assert.Equal("third", loader.getTextValue("name"));
+            // A key differing only in case replaces the entry.
+            Assert.False(loader.AddTextValue("Name", "fourth"));
+            Assert.Equal(1, loader.Count);
+            Assert.Equal("fourth", loader.getTextValue("NAME"));
 
-            loader.AddItem("LOGO", new Bitmap(2, 2));
+            loader.AddItem("Logo", new Bitmap(2, 2));
+            Assert.NotNull(loader.getImage("Logo"));
             loader.RemoveItem("NAME");
             Assert.Null(loader.getTextValue("name"));
             Assert.Equal(1, loader.Count);
@@ -152,11 +157,29 @@ namespace Lorravo.Tests
 
             Assert.Equal("Good day\nto you", manager.GetString("greeting"));
             Assert.Null(manager.GetString("NoSuchKey", "Default text"));
+            Assert.Null(manager.GetString("Accented", "Café à l'accueil"));
             manager.CurrentCulture = new CultureInfo("fr-FR");
 
             TranslationReader missing = new TranslationReader();
             missing.readFile(Path.Combine(folder, "LanguageTests.en-GB.mis"));
             Assert.Equal("Default text", missing["NOSUCHKEY"]);
+            Assert.Equal("Café à l'accueil", missing["ACCENTED"]);
+        }
+
+        static void LeaveAWriterThatCannotWrite(string folder)
+        {
+            // A folder where the .mis file would go makes writing it fail.
+            Directory.CreateDirectory(Path.Combine(folder, "LanguageTests.en-GB.mis"));
+            TranslationWriter writer = new TranslationWriter("LanguageTests", new CultureInfo("en-GB")) { FileLocation = folder };
+            writer.AddMissingKey("Title", "Title");
+        }
+
+        [Fact]
+        public void AWriterThatCannotWriteItsFileIsFinalizedWithoutEndingTheProgram()
+        {
+            LeaveAWriterThatCannotWrite(Machine.NewFolder());
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         [Fact]

@@ -59,12 +59,14 @@ namespace Lorravo.Resources
 
         public ResourceLoader()
         {
-            images = new Dictionary<string, Image>();
-            fonts = new Dictionary<string, Font>();
-            textValues = new Dictionary<string, string>();
-            colours = new Dictionary<string, Color>();
+            // Keys match in any case, as the getters' upper-case lookups and Save's upper-case
+            // names expect.
+            images = new Dictionary<string, Image>(StringComparer.CurrentCultureIgnoreCase);
+            fonts = new Dictionary<string, Font>(StringComparer.CurrentCultureIgnoreCase);
+            textValues = new Dictionary<string, string>(StringComparer.CurrentCultureIgnoreCase);
+            colours = new Dictionary<string, Color>(StringComparer.CurrentCultureIgnoreCase);
 
-            allItems = new Dictionary<string, object>();
+            allItems = new Dictionary<string, object>(StringComparer.CurrentCultureIgnoreCase);
         }
 
         /// <summary>
@@ -75,10 +77,9 @@ namespace Lorravo.Resources
         public Image getImage(string keyValue)
         {
             Image temp;
-            // The key is upper-cased before lookup, while the Add methods store keys as given.
-            // Only entries stored under an upper-case key are found, such as those written by Save
-            // and read back by Load. A missing key gives null and a null key throws. getFont and
-            // getTextValue follow the same rule.
+            // The dictionaries ignore case, so the upper-cased key finds an entry stored under any
+            // case. A missing key gives null and a null key throws. getFont and getTextValue
+            // follow the same rule.
             images.TryGetValue(keyValue.ToUpper(), out temp);
             return temp;
         }
@@ -95,15 +96,18 @@ namespace Lorravo.Resources
             if (image != null)
             {
                 // GetHicon exists only on Bitmap, so the image is saved in its own format and
-                // decoded again as a Bitmap. Each call creates a new bitmap and icon handle.
-                // Icon.FromHandle does not take ownership of the handle.
-                MemoryStream stream = new MemoryStream();
-                image.Save(stream, image.RawFormat);
+                // decoded again as a Bitmap; both are released once the handle is made. Each call
+                // creates a new icon handle, and Icon.FromHandle does not take ownership of it.
+                using (MemoryStream stream = new MemoryStream())
+                {
+                    image.Save(stream, image.RawFormat);
 
-                Bitmap bitmap = new Bitmap(stream);
-
-                IntPtr h = bitmap.GetHicon();
-                icon = Icon.FromHandle(h);
+                    using (Bitmap bitmap = new Bitmap(stream))
+                    {
+                        IntPtr h = bitmap.GetHicon();
+                        icon = Icon.FromHandle(h);
+                    }
+                }
             }
             return icon;
         }
@@ -170,7 +174,7 @@ namespace Lorravo.Resources
         /// <returns>True if it does exist.</returns>
         public bool KeyExists(string key)
         {
-            // This matches only the key as given or its upper-case form.
+            // Keys match in any case.
             return allItems.ContainsKey(key) || allItems.ContainsKey(key.ToUpper());
         }
 
@@ -278,8 +282,8 @@ namespace Lorravo.Resources
         /// <returns>True if the item was added</returns>
         public bool AddOtherItem(string keyValue, object item)
         {
-            // Duplicates are tested on the upper-case form, but the entry is stored under the key
-            // as given. With OverwriteExisting false, an existing value is kept.
+            // Duplicates are tested in any case. With OverwriteExisting false, an existing value
+            // is kept; otherwise the old value leaves its typed dictionary as well.
             if (KeyExists(keyValue.ToUpper()) == false)
             {
                 allItems.Add(keyValue, item);
@@ -289,6 +293,7 @@ namespace Lorravo.Resources
             {
                 if (overwriteExisting == true)
                 {
+                    RemoveItem(keyValue);
                     allItems[keyValue] = item;
                 }
             }
@@ -338,15 +343,15 @@ namespace Lorravo.Resources
         /// <param name="keyValue">Key value to remove</param>
         public void RemoveItem(string keyValue)
         {
-            // Keys are matched exactly here. Only the first typed dictionary holding the key loses
-            // it, and a removed image is not disposed.
+            // Every typed dictionary holding the key loses it, and a removed image is not
+            // disposed.
             if (images.ContainsKey(keyValue) == true)
                 images.Remove(keyValue);
-            else if (fonts.ContainsKey(keyValue) == true)
+            if (fonts.ContainsKey(keyValue) == true)
                 fonts.Remove(keyValue);
-            else if (textValues.ContainsKey(keyValue) == true)
+            if (textValues.ContainsKey(keyValue) == true)
                 textValues.Remove(keyValue);
-            else if (colours.ContainsKey(keyValue) == true)
+            if (colours.ContainsKey(keyValue) == true)
                 colours.Remove(keyValue);
 
             allItems.Remove(keyValue);
@@ -401,8 +406,8 @@ namespace Lorravo.Resources
             {
                 // Errors from opening the reader happen outside the try and reach the caller.
                 IResourceReader reader = getReader(filename);
-                // A failure while reading ends the load silently, and the items read before it are
-                // kept.
+                // A failure while reading ends the load and is logged, and the items read before
+                // it are kept.
                 try
                 {
                     foreach (DictionaryEntry de in reader)
@@ -410,8 +415,9 @@ namespace Lorravo.Resources
                         AddItem(de.Key.ToString(), de.Value);
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    LogManager.Chapter(MethodBase.GetCurrentMethod().Module.Name).Error("Load(" + LogManager.GetStackTraceString() + ") - ", ex);
                 }
                 reader.Close();
             }

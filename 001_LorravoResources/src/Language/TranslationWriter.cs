@@ -78,8 +78,16 @@ namespace Lorravo.Resources.Language
         /// </summary>
         ~TranslationWriter()
         {
-            // write out any missing keys to a file
-            WriteToFile();
+            // write out any missing keys to a file; an exception leaving the finalizer thread
+            // would end the process, so a failure is logged instead.
+            try
+            {
+                WriteToFile();
+            }
+            catch (Exception ex)
+            {
+                LogManager.Chapter(MethodBase.GetCurrentMethod().Module.Name).Error("~TranslationWriter(" + LogManager.GetStackTraceString() + ") - ", ex);
+            }
         }
 
         /// <summary>
@@ -115,9 +123,9 @@ namespace Lorravo.Resources.Language
                     foreach (KeyValuePair<string, string> item in this)
                     {
                         output = string.Format("{0}={1}{2}", item.Key, item.Value, Environment.NewLine);
-                        // ASCII gives one byte per character, so the string length is the byte
-                        // count. Non-ASCII characters become '?'.
-                        fs.Write(System.Text.Encoding.ASCII.GetBytes(output), 0, output.Length);
+                        // UTF-8, which File.OpenText in TranslationReader reads back.
+                        byte[] bytes = System.Text.Encoding.UTF8.GetBytes(output);
+                        fs.Write(bytes, 0, bytes.Length);
                     }
 
                     fs.Flush();
@@ -166,10 +174,10 @@ namespace Lorravo.Resources.Language
                     string line = streamFile.ReadLine();
 
                     // split the text for the entries.
-                    string[] entries = line.Split(new char[] { '=' });
-                    // Lines are split on every '='. With no '=' the value is empty, and with more
-                    // than one the line is skipped. A repeated key throws from Add, and the
-                    // finally block still closes the file.
+                    string[] entries = line.Split(new char[] { '=' }, 2);
+                    // Lines are split on the first '=', so a value may hold '=' too. With no '='
+                    // the value is empty. A repeated key throws from Add, and the finally block
+                    // still closes the file.
                     if (entries[0].Length > 0)
                     {
                         switch (entries.Length)
