@@ -58,6 +58,7 @@ namespace Lorravo.Tests
             Assert.True(Private.Field<RadioButton>(reloaded, "radioButtonSystemIntegrated").Checked);
             Assert.True(Private.Field<RadioButton>(reloaded, "radioButtonDatabaseIntegrated").Checked);
             Assert.Equal("INT", Machine.Value(Machine.RootKey, "DirLoginMode"));
+            Assert.Equal(new[] { "Switch.exe" }, Plugins.Database().Page<DSNSelectionPage>().ListOfApplicationNames);
         }
     }
 }

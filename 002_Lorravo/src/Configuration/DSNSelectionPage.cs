@@ -44,7 +44,7 @@ namespace Lorravo.Configuration
 
         public System.Collections.Generic.List<string> ListOfApplicationNames
         {
-            get { return ListOfApplicationNames; }
+            get { return new System.Collections.Generic.List<string>(new string[] { "Switch.exe" }); }
         }
 
         public string HelpKeyword
