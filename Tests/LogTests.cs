@@ -8,6 +8,17 @@ using Xunit;
 
 namespace Lorravo.Tests
 {
+    /// <summary>
+    /// Outside LogTests, whose static log would start first in the new domain.
+    /// </summary>
+    static class NoLog
+    {
+        public static void Initialise()
+        {
+            Debug.Initialise(DebugLevel.None, (string)AppDomain.CurrentDomain.GetData("folder"));
+        }
+    }
+
     public class LogTests
     {
         // Debug keeps one log file for the process.
@@ -36,6 +47,19 @@ namespace Lorravo.Tests
             Assert.Contains("Starting ....", text);
             Assert.Contains("Type [Telephony] : ", text);
             Assert.Contains("[DebugWritesItsLinesToTheLogFileInTheGivenFolder][Lorravo.Tests.LogTests] : line seen", text);
+        }
+
+        [Fact]
+        public void LevelNoneStartsNoLogFile()
+        {
+            // Debug is static, so the other tests' log file is left alone in a domain of its own.
+            string folder = Machine.NewFolder() + Path.DirectorySeparatorChar;
+            AppDomain domain = AppDomain.CreateDomain("no log", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+            domain.SetData("folder", folder);
+            domain.DoCallBack(NoLog.Initialise);
+            AppDomain.Unload(domain);
+
+            Assert.Empty(Directory.GetFiles(folder));
         }
 
         [Fact]

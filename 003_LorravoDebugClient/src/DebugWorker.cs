@@ -13,6 +13,7 @@ namespace Lorravo.DebugClient
 
 		public static void Initialise(DebugLevel Level, string LogFilePath)
 		{
+			LevelofDebug = Level;
 			StartLogFile(LogFilePath);
 		}
 
@@ -22,8 +23,7 @@ namespace Lorravo.DebugClient
 			// directory separator. Time parts are not zero-padded, so 9:05:03 gives "9_5_3".
 			string LogFileName = String.Format("{0}{1}-{2}-{3}_{4}_{5}{6}", LogFilePath, "IntuitionAnswer", DateTime.Now.ToLongDateString(), DateTime.Now.Hour.ToString(), DateTime.Now.Minute.ToString(), DateTime.Now.Second.ToString(), ".Log");
 
-			// LevelofDebug starts at Low, so a file opens unless it was set to None before this
-			// call.
+			// A file opens unless Initialise was given None.
 			if (LevelofDebug > DebugLevel.None)
 			{
 				if (DebugStream == null)
