@@ -120,9 +120,11 @@ namespace Lorravo.Plugins
                 LogManager.Chapter(MethodInfo.GetCurrentMethod().Module.Name).InfoFormat("Opening configuration file {0}", fileName);
                 try
                 {
-                    XmlTextReader xmlReader = new XmlTextReader(fileName);
-                    xmlReader.XmlResolver = null;
-                    doc.Load(xmlReader);
+                    using (XmlTextReader xmlReader = new XmlTextReader(fileName))
+                    {
+                        xmlReader.XmlResolver = null;
+                        doc.Load(xmlReader);
+                    }
                     // Interface elements are found at any depth. Each needs both Name and Assembly
                     // children, and a repeated child keeps its last value.
                     XmlNodeList interfaces = doc.GetElementsByTagName("Interface");
@@ -320,7 +322,8 @@ namespace Lorravo.Plugins
                             if (type.IsClass && classIsPlugin(type))
                             {
                                 LogManager.Chapter(MethodInfo.GetCurrentMethod().Module.Name).InfoFormat("Found Plugin '{0}'", type.Name);
-                                result = this.StorePlugin(type, fileName);
+                                // One stored plug-in is enough for the assembly to count as loaded.
+                                result |= this.StorePlugin(type, fileName);
                             }
                         }
                         catch (Exception ex)
