@@ -38,6 +38,14 @@ namespace Lorravo.Tests
             Private.Raise(form, "buttonBack_Click");
             Assert.Equal("Hardware", form.CurrentPage.DisplayName);
 
+            // Back stops on the first page even when that page is not available.
+            HardwareOptionsPage hardware = (HardwareOptionsPage)form.CurrentPage;
+            hardware.IsAnAvailableOption = false;
+            Private.Raise(form, "buttonNext_Click");
+            Private.Raise(form, "buttonBack_Click");
+            Assert.Equal("Hardware", form.CurrentPage.DisplayName);
+            hardware.IsAnAvailableOption = true;
+
             Button next = Private.Field<Button>(form, "buttonNext");
             while (next.Text != "Finish")
                 Private.Raise(form, "buttonNext_Click");
@@ -109,9 +117,12 @@ namespace Lorravo.Tests
             ConfigFormCommon form = Show(ConfigTypes.Wizard);
             Assert.Equal("No help is currently available", Private.Field<Label>(form, "labelHelpTitle").Text);
 
-            Private.Field<CheckBox>(form, "checkBoxHelpToggleButton").Checked = true;
+            // The pressed Help button stands for the help shown.
+            CheckBox help = Private.Field<CheckBox>(form, "checkBoxHelpToggleButton");
+            Assert.True(help.Checked);
+            help.Checked = false;
             Assert.False(Private.Field<Button>(form, "buttonNextHelp").Visible);
-            Private.Field<CheckBox>(form, "checkBoxHelpToggleButton").Checked = false;
+            help.Checked = true;
             Assert.True(Private.Field<Button>(form, "buttonNextHelp").Visible);
         }
     }

@@ -35,6 +35,9 @@ namespace Lorravo.IniManagement
         {
             get
             {
+                // A title given to the setter is returned as it is.
+                if (!string.IsNullOrEmpty(_ApplicationTitle))
+                    return _ApplicationTitle;
                 if (_branding.ProductName == "" || _branding.ProductName == null)
                 {
                     _ApplicationTitle = "Lorravo";

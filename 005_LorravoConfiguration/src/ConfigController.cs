@@ -35,8 +35,10 @@ namespace Lorravo.Configuration
         {
             get
             {
-                // The title is rebuilt from branding on every read and falls back to "Lorravo"
-                // when ProductName is null or empty.
+                // A title given to the setter is returned as it is. Otherwise it comes from
+                // branding and falls back to "Lorravo" when ProductName is null or empty.
+                if (!string.IsNullOrEmpty(_ApplicationTitle))
+                    return _ApplicationTitle;
                 if (_branding.ProductName == "" || _branding.ProductName == null)
                 {
                     _ApplicationTitle = "Lorravo";
@@ -106,9 +108,9 @@ namespace Lorravo.Configuration
 
         private void DisplayConfigOptions(ConfigTypes configType)
         {
-            ConfigFormCommon configForm = new ConfigFormCommon(configType, configurableItems);
             // This blocks until the dialog closes.
-            configForm.ShowDialog();
+            using (ConfigFormCommon configForm = new ConfigFormCommon(configType, configurableItems))
+                configForm.ShowDialog();
         }
 
         public void ShowWizard()
@@ -179,17 +181,17 @@ namespace Lorravo.Configuration
             // This runs only after every matching page has saved, so after any failure the wizard
             // still runs at the next startup. Passing false to DeleteValue means a missing value
             // does not throw.
-            using (RegistryKey destKey = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\RunOnce", RegistryKeyPermissionCheck.ReadWriteSubTree))
+            try
             {
-                try
+                using (RegistryKey destKey = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\RunOnce", RegistryKeyPermissionCheck.ReadWriteSubTree))
                 {
                     if (destKey != null)
                         destKey.DeleteValue("ConfigWizard.exe", false);
                 }
-                catch (Exception e)
-                {
-                    MessageBox.Show("Failed to remove the registry key to make Intuition 1000's Configuration Wizard execute on Windows startup\n\n" + e.ToString(), ApplicationTitle + " Configuration Wizard - Registry access failure", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show("Failed to remove the registry key to make Intuition 1000's Configuration Wizard execute on Windows startup\n\n" + e.ToString(), ApplicationTitle + " Configuration Wizard - Registry access failure", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 

@@ -375,6 +375,7 @@ namespace Lorravo.Configuration
             this.checkBoxHelpToggleButton.Text = "Help";
             this.checkBoxHelpToggleButton.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.checkBoxHelpToggleButton.UseVisualStyleBackColor = true;
+            this.checkBoxHelpToggleButton.Checked = true;
             this.checkBoxHelpToggleButton.CheckedChanged += new System.EventHandler(this.checkBoxHelpToggleButton_CheckedChanged);
             this.checkBoxHelpToggleButton.KeyDown += new System.Windows.Forms.KeyEventHandler(this.checkBoxHelpToggleButton_KeyDown);
             // 
@@ -426,9 +427,10 @@ namespace Lorravo.Configuration
         {
             get
             {
-                // Each read replaces the stored title with the branding product name, or with the
-                // fallback when that name is null or empty. A value given to the setter lasts only
-                // until the next read.
+                // A title given to the setter is returned as it is. Otherwise the title is the
+                // branding product name, or the fallback when that name is null or empty.
+                if (!string.IsNullOrEmpty(_ApplicationTitle))
+                    return _ApplicationTitle;
                 if (_branding.ProductName == "" || _branding.ProductName == null)
                 {
                     _ApplicationTitle = "Lorravo";
@@ -1154,12 +1156,13 @@ namespace Lorravo.Configuration
         {
             // Steps back over pages whose IsAnAvailableOption is false. Each step changes
             // SelectedNode, which raises AfterSelect. ChangeOptionPage then updates CurrentPage
-            // for the loop test.
+            // for the loop test. The loop ends on the first page, where Back is disabled, whether
+            // or not that page is available.
             do
             {
                 GoToPrevNode();
                 ChangeOptionPage(false);
-            } while (!CurrentPage.IsAnAvailableOption);
+            } while (!CurrentPage.IsAnAvailableOption && buttonBack.Enabled);
         }
 
         /// <summary>

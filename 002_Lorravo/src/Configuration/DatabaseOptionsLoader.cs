@@ -33,10 +33,12 @@ namespace Lorravo.Configuration
         /// </summary>
         public string ApplicationTitle
         {
-            // The getter rebuilds the title from branding on every read, so a value assigned
-            // through the setter is never returned. An empty or null product name gives "Lorravo".
+            // A title given to the setter is returned as it is. Otherwise the getter builds it
+            // from branding, and an empty or null product name gives "Lorravo".
             get
             {
+                if (!string.IsNullOrEmpty(_ApplicationTitle))
+                    return _ApplicationTitle;
                 if (_branding.ProductName == "" || _branding.ProductName == null)
                     _ApplicationTitle = "Lorravo";
                 else
@@ -146,13 +148,9 @@ namespace Lorravo.Configuration
             string[] dataSources;
             try
             {
-                // The value names under ODBC Data Sources are the data source names. If an
-                // intermediate key is missing, the next OpenSubKey call throws, and the catch
-                // returns an empty array.
-                RegistryKey sks = Registry.LocalMachine.OpenSubKey("Software");
-                sks = sks.OpenSubKey("ODBC");
-                sks = sks.OpenSubKey("ODBC.INI");
-                sks = sks.OpenSubKey("ODBC Data Sources");
+                // The value names under ODBC Data Sources are the data source names. A missing
+                // key gives an empty array.
+                RegistryKey sks = Registry.LocalMachine.OpenSubKey(@"Software\ODBC\ODBC.INI\ODBC Data Sources");
 
                 if (sks != null)
                 {
@@ -174,10 +172,7 @@ namespace Lorravo.Configuration
 
         private void LoadIntuitionDatasource()
         {
-            RegistryKey sks = Registry.LocalMachine.OpenSubKey("Software");
-            sks = sks.OpenSubKey("ODBC");
-            sks = sks.OpenSubKey("ODBC.INI");
-            sks = sks.OpenSubKey("Intuition");
+            RegistryKey sks = Registry.LocalMachine.OpenSubKey(@"Software\ODBC\ODBC.INI\Intuition");
 
             // Defaults apply to each missing value. If the Intuition key itself is absent, the
             // fields keep their previous values.
@@ -197,11 +192,9 @@ namespace Lorravo.Configuration
 
         private void SaveIntuitionDatasource()
         {
-            // The keys are opened writable because CreateSubKey below needs write access to
+            // The key is opened writable because CreateSubKey below needs write access to
             // ODBC.INI. Writing under HKEY_LOCAL_MACHINE requires administrator rights.
-            RegistryKey sks = Registry.LocalMachine.OpenSubKey("Software", true);
-            sks = sks.OpenSubKey("ODBC", true);
-            sks = sks.OpenSubKey("ODBC.INI", true);
+            RegistryKey sks = Registry.LocalMachine.OpenSubKey(@"Software\ODBC\ODBC.INI", true);
 
             //Create all the registry keys if they don't already exist.
             RegistryKey regkey = sks.CreateSubKey("ODBC Data Sources", RegistryKeyPermissionCheck.ReadWriteSubTree);
@@ -294,7 +287,7 @@ namespace Lorravo.Configuration
         {
             try
             {
-                RegistryKey regkey = Registry.LocalMachine.CreateSubKey(_rootKey, RegistryKeyPermissionCheck.ReadWriteSubTree);
+                RegistryKey regkey = Registry.LocalMachine.CreateSubKey(_rootKey, RegistryKeyPermissionCheck.ReadSubTree);
 
                 if (regkey != null)
                 {
