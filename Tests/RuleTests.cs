@@ -46,6 +46,12 @@ namespace Lorravo.Tests
             Assert.True(Refused(grid, loader.IciPriorityColumnName, 0));
             Assert.False(Refused(grid, loader.IciPriorityColumnName, 1));
             Assert.True(Refused(grid, loader.IciPriorityColumnName, 21));
+
+            // A number too large for the column gets the input-error box, which is answered.
+            page.GetType().GetField("_suppressErrorMessages", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, false);
+            bool refused = false;
+            Modal.Answer(() => refused = Refused(grid, loader.IciPriorityColumnName, 40000), dialog => dialog.DialogResult = DialogResult.OK);
+            Assert.True(refused);
         }
 
         [Fact]

@@ -40,6 +40,23 @@ namespace Lorravo.Tests
         }
 
         [Fact]
+        public void HardwarePageKeepsThePSAInterface()
+        {
+            Machine.Install();
+            HardwareOptionsPage page = Plugins.Switchboard().Page<HardwareOptionsPage>();
+            Private.Field<RadioButton>(page, "radioButtonPBXUsesCIU").Checked = true;
+            Private.Field<RadioButton>(page, "radioButtonPSAUsesMultimedia").Checked = true;
+            Assert.True(page.Save());
+
+            HardwareOptionsPage multimedia = Plugins.Switchboard().Page<HardwareOptionsPage>();
+            Assert.True(Private.Field<RadioButton>(multimedia, "radioButtonPSAUsesMultimedia").Checked);
+            Private.Field<RadioButton>(multimedia, "radioButtonPSAUsesNone").Checked = true;
+            Assert.True(multimedia.Save());
+
+            Assert.True(Private.Field<RadioButton>(Plugins.Switchboard().Page<HardwareOptionsPage>(), "radioButtonPSAUsesNone").Checked);
+        }
+
+        [Fact]
         public void GatewayPageKeepsItsTableAndTheDefaultGateway()
         {
             string dataDirectory = Machine.Install();
@@ -81,6 +98,22 @@ namespace Lorravo.Tests
             Assert.Equal(120, reloaded.IgClientJitterBufferSize);
             Assert.Equal("A-Law", reloaded.IgClientCodec);
             Assert.Equal(reloaded.IgClientTypesOfService[3], reloaded.IgClientTypeOfService);
+
+            // A loader of its own reads the settings without the Hardware page's sound cards.
+            SwitchboardOptionsLoader alone = new SwitchboardOptionsLoader();
+            Assert.True(alone.LoadIGClientSettingsOptions());
+            Assert.Equal(120, alone.IgClientJitterBufferSize);
+        }
+
+        [Fact]
+        public void IGClientPageKeepsACodecItDoesNotList()
+        {
+            string dataDirectory = Machine.Install();
+            File.WriteAllText(Path.Combine(dataDirectory, "IPAGW.ini"), "[Codec]\nMode=G729\n");
+            IGClientSettingsOptionsPage page = Dialog.Switchboard<IGClientSettingsOptionsPage>();
+            Private.Raise(page, "groupBoxVoiceSettings_Leave");
+
+            Assert.Equal("G729", Loader(page).IgClientCodec);
         }
 
         [Fact]
@@ -104,6 +137,7 @@ namespace Lorravo.Tests
             });
             list.Items[1].Selected = true;
             Private.Raise(page, "ButtonDeleteIPAttendant_Click");
+            Assert.Equal(new[] { 1, 2 }, Loader(page).IPAttendantList.Select(server => server.Position));
 
             Assert.True(page.Save());
 
@@ -157,6 +191,8 @@ namespace Lorravo.Tests
             Assert.Equal(true, row[loader.IciPcnColumnName]);
             Color shown = Private.Field<DataGridView>(reloaded, "dataGridViewICI")["ButtonColumnName", 4].Style.BackColor;
             Assert.Equal(orange.ToArgb(), shown.ToArgb());
+            Assert.True(reloaded.Reload());
+            Assert.Equal(20, Loader(reloaded).IciDataTable.Rows.Count);
         }
 
         [Fact]
@@ -176,7 +212,9 @@ namespace Lorravo.Tests
 
             Assert.True(page.Save());
 
-            DataTable flex = Loader(Plugins.Switchboard().Page<FLEXOptionsPage>()).FlexDataTable;
+            FLEXOptionsPage reloaded = Plugins.Switchboard().Page<FLEXOptionsPage>();
+            Assert.True(reloaded.Reload());
+            DataTable flex = Loader(reloaded).FlexDataTable;
             Assert.Equal("BVR", flex.Rows[2][loader.FlexFeatureColumnName]);
         }
 
@@ -196,7 +234,9 @@ namespace Lorravo.Tests
 
             Assert.True(page.Save());
 
-            DataTable plans = Loader(Plugins.Switchboard().Page<NumbersOptionsPage>()).NumberPlanDataTable;
+            NumbersOptionsPage reloaded = Plugins.Switchboard().Page<NumbersOptionsPage>();
+            Assert.True(reloaded.Reload());
+            DataTable plans = Loader(reloaded).NumberPlanDataTable;
             Assert.Equal(new[] { "2XXX", "9#" }, plans.Rows.Cast<DataRow>().Select(row => row[loader.NumberPlanColumnName]));
             Assert.Equal(2, Machine.Value(SwitchboardKey, "NumberPlanEntries"));
         }
@@ -218,6 +258,10 @@ namespace Lorravo.Tests
             Assert.Equal("VIP2", Private.Field<TextBox>(reloaded, "textBoxVip").Text);
             Assert.False(Private.Field<CheckBox>(reloaded, "checkBoxNameLookup").Checked);
             Assert.True(Private.Field<CheckBox>(reloaded, "checkBoxMajorAlarm").Checked);
+
+            // Trunk groups that are not a number are not saved.
+            Private.Field<TextBox>(reloaded, "textBoxTrunkGroups").Text = "";
+            Assert.False(reloaded.Save());
         }
 
         [Fact]
@@ -227,6 +271,10 @@ namespace Lorravo.Tests
             // page's load would list them.
             Machine.Install();
             IncomingCallOptionsPage page = new IncomingCallOptionsPage(LoaderWithSoundCards());
+            bool changed = false;
+            ((IConfigPage)page).OnOptionPageChangeSettings += control => changed = true;
+            Private.Field<ComboBox>(page, "comboBoxAudioDevice").SelectedItem = "Card B";
+            Assert.True(changed);
             Private.Field<CheckBox>(page, "checkBoxPlayIncomingCallSignal").Checked = true;
             Private.Field<CheckBox>(page, "checkBoxRepeatCallSignal").Checked = true;
             Private.Field<NumericUpDown>(page, "numericUpDownRepeatDelay").Value = 2500;

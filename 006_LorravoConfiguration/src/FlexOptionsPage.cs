@@ -191,9 +191,8 @@ namespace Lorravo.Configuration
             // Add a combobox Column to display the features data
             _comboBoxColumnFlexFeature = new DataGridViewComboBoxColumn();
 
-            // Automatic lets a header click sort the rows by this column. Combo box columns are
-            // not sortable by default.
-            _comboBoxColumnFlexFeature.SortMode = DataGridViewColumnSortMode.Automatic;
+            // Not sortable: the column is not bound, so a bound grid cannot sort its rows by it.
+            _comboBoxColumnFlexFeature.SortMode = DataGridViewColumnSortMode.NotSortable;
 
             int colIndex = dataGridViewFlex.Columns.Add(_comboBoxColumnFlexFeature);
 
@@ -218,7 +217,7 @@ namespace Lorravo.Configuration
             // Add a combobox Column to display the Name data
             _comboBoxColumnFlexName = new DataGridViewComboBoxColumn();
 
-            _comboBoxColumnFlexName.SortMode = DataGridViewColumnSortMode.Automatic;
+            _comboBoxColumnFlexName.SortMode = DataGridViewColumnSortMode.NotSortable;
 
             colIndex = dataGridViewFlex.Columns.Add(_comboBoxColumnFlexName);
             dataGridViewFlex.Columns[colIndex].Name = _flexNameComboBoxColumnName;
@@ -283,15 +282,15 @@ namespace Lorravo.Configuration
                     dataGridViewFlex[_flexNameComboBoxColumnName, row.Index].Value = dataGridViewFlex[_optionsLoader.FlexNameColumnName, row.Index].Value.ToString();
                 }
 
-                // This sorting mode automatically sorts the items in the combobox by alphabet
+                // The unbound combo columns stay unsortable in the bound grid
                 if (_comboBoxColumnFlexFeature != null)
                 {
-                    _comboBoxColumnFlexFeature.SortMode = DataGridViewColumnSortMode.Automatic;
+                    _comboBoxColumnFlexFeature.SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
 
                 if (_comboBoxColumnFlexName != null)
                 {
-                    _comboBoxColumnFlexName.SortMode = DataGridViewColumnSortMode.Automatic;
+                    _comboBoxColumnFlexName.SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
 
                 #endregion

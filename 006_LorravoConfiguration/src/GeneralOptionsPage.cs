@@ -78,10 +78,12 @@ namespace Lorravo.Configuration {
         /// Save settings to file
         /// </summary>
         public bool Save() {
-            // Convert.ToInt32 throws on empty, non-numeric or out-of-range text: "42" gives 42,
-            // while "" or "4x" throws. Because this line runs first, a throw leaves every loader
-            // field unchanged and skips SaveGeneralOptions.
-            _optionsLoader.GeneralTrunkGroups = Convert.ToInt32(textBoxTrunkGroups.Text);
+            // Empty, non-numeric or out-of-range text ("" or "4x") is not saved: false is returned
+            // with every loader field unchanged.
+            int trunkGroups;
+            if (!int.TryParse(textBoxTrunkGroups.Text, out trunkGroups))
+                return false;
+            _optionsLoader.GeneralTrunkGroups = trunkGroups;
             _optionsLoader.GeneralCallForward = textBoxCallForward.Text;
             _optionsLoader.GeneralCallForwardNoAnswer = textBoxCallForwardNoAnswer.Text;
             _optionsLoader.GeneralHuntGroups = textBoxHunt.Text;

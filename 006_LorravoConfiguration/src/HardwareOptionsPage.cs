@@ -121,13 +121,10 @@ namespace Lorravo.Configuration {
 
             _optionsLoader.HardwareVoiceSoundCard = comboBoxPSADevice.Text;
 
-            // Neither PSA flag is set to false here, so an unchecked button leaves the loader's
-            // current value as it is.
-            if (radioButtonPSAUsesMultimedia.Checked == true)
-                _optionsLoader.HardwarePSAInterfaceIsMultimedia = true;
+            // Both PSA flags follow their buttons, so the choice made replaces the loaded one.
+            _optionsLoader.HardwarePSAInterfaceIsMultimedia = radioButtonPSAUsesMultimedia.Checked;
 
-            if (radioButtonPSAUsesNone.Checked == true)
-                _optionsLoader.HardwareIsPsaInterfaceNone = true;
+            _optionsLoader.HardwareIsPsaInterfaceNone = radioButtonPSAUsesNone.Checked;
 
             // The page reports success only when the loader manages to write the hardware options.
             if (_optionsLoader.SaveHardwareOptions() == true)

@@ -216,8 +216,8 @@ namespace Lorravo.Configuration
                     try
                     {
                         // A null value converts to 0 and falls into the range test. Out-of-range
-                        // numbers are turned into FormatException so they get the same OK-only
-                        // dialog as non-numeric text.
+                        // numbers, and numbers too large for Int16, get the same OK-only dialog
+                        // as non-numeric text.
                         Int16 newPriority = Convert.ToInt16(dataGridViewICI[column, row].EditedFormattedValue);
                         if (newPriority < 1 || newPriority > 20)
                             throw new System.FormatException();
@@ -238,7 +238,7 @@ namespace Lorravo.Configuration
                         // while it does so.
                         this.moveToCell(column, row);
                     }
-                    catch (System.FormatException)
+                    catch (System.Exception ex) when (ex is System.FormatException || ex is System.OverflowException)
                     {
                         string message = "The Priority for ICI Key " + Convert.ToString(row) + " is incorrect."
                                        + "\n\nIt should be a whole number in the range of 1 to 20 (1 has the highest priority)"

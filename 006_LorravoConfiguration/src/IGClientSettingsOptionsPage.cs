@@ -418,8 +418,9 @@ namespace Lorravo.Configuration
                 _optionsLoader.IgClientJitterBufferSize = Convert.ToInt16(textBoxJitterBufferSize.Text);
             }
             _optionsLoader.IgClientTypeOfService = comboBoxTypeOfService.Text;
-            // Relies on a codec being selected. SelectedValue is null when nothing is selected.
-            _optionsLoader.IgClientCodec = comboBoxCodec.SelectedValue.ToString();
+            // SelectedValue is null when nothing is selected; the loader then keeps its codec.
+            if (comboBoxCodec.SelectedValue != null)
+                _optionsLoader.IgClientCodec = comboBoxCodec.SelectedValue.ToString();
 
             LogManager.Chapter(MethodInfo.GetCurrentMethod().Module.Name).Info("Leaving GroupBox Voice settings: Completed");
         }

@@ -25,7 +25,6 @@ namespace Lorravo.Configuration
             InitializeComponent();
             _optionsLoader = optionsLoader;
             Reload();
-            FormIsLoaded = true;
             SettingsHaveLoaded = true;
         }
 
@@ -177,6 +176,7 @@ namespace Lorravo.Configuration
                 LogManager.Chapter(MethodBase.GetCurrentMethod().Module.Name).Error("Setting IP Attendant Client Voice Audio Device caused an exception: " + ex.ToString());
             }
             this.comboBoxVoiceAudioDevice.Select();
+            FormIsLoaded = true;
             LogManager.Chapter(MethodBase.GetCurrentMethod().Module.Name).Info("Loading IP Attendant Client Settings: Completed");
         }
 

@@ -161,6 +161,7 @@ namespace Lorravo.Configuration
             if (ListViewIPAttendants.SelectedIndices.Count > 0 && ListViewIPAttendants.SelectedIndices[0] > -1)
             {
                 _optionsLoader.IPAttendantList.RemoveAt(ListViewIPAttendants.SelectedIndices[0]);
+                ResetIPAttendantPositions();
                 DisplayIPAttendantsInListView();
             }
         }

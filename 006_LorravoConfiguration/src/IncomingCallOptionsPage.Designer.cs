@@ -176,7 +176,7 @@ namespace Lorravo.Configuration
             this.comboBoxAudioDevice.Size = new System.Drawing.Size(283, 21);
             this.comboBoxAudioDevice.TabIndex = 2;
             this.comboBoxAudioDevice.Tag = "Write help message in here";
-            this.comboBoxAudioDevice.TextUpdate += new System.EventHandler(this.ComboBoxChanged);
+            this.comboBoxAudioDevice.TextChanged += new System.EventHandler(this.ComboBoxChanged);
             // 
             // labelSoundFile
             // 

@@ -616,9 +616,18 @@ namespace Lorravo.Configuration
                 }
             }
 
-            if (dataGridView[currentX, currentY] != null && dataGridView[currentX, currentY].Visible)
+            // With no rows there is no cell to restore. Leaving the walk's last cell validates it,
+            // so a cancelled validation there also reports false.
+            if (dataGridView.RowCount > 0 && dataGridView[currentX, currentY] != null && dataGridView[currentX, currentY].Visible)
             {
-                dataGridView.CurrentCell = dataGridView[currentX, currentY];
+                try
+                {
+                    dataGridView.CurrentCell = dataGridView[currentX, currentY];
+                }
+                catch
+                {
+                    return false;
+                }
             }
 
             foreach (DataGridViewCell cell in selectedCells)
@@ -733,7 +742,8 @@ namespace Lorravo.Configuration
             int fourthPart = Convert.ToInt16(ipAddressParts[3]);
             while (!finished)
             {
-                fourthPart++;
+                // The fourth part wraps from 255 to 0, so it stays a valid address part.
+                fourthPart = (fourthPart + 1) % 256;
                 newIPAddress = ipAddressParts[0] + "." + ipAddressParts[1] + "." + ipAddressParts[2] + "." + fourthPart;
                 i2 = 0;
                 finished = true;

@@ -298,10 +298,18 @@ namespace Lorravo.Configuration
                 }
             }
             // The original position defaults to (0, 0), so it is only restored when the grid still
-            // has rows and the cell is visible.
+            // has rows and the cell is visible. Leaving the walk's last cell validates it, so a
+            // cancelled validation there also reports the page as invalid.
             if (dataGridView.RowCount > 0 && dataGridView[originalColumnIndex, originalRowIndex] != null && dataGridView[originalColumnIndex, originalRowIndex].Visible == true)
             {
-                dataGridView.CurrentCell = dataGridView[originalColumnIndex, originalRowIndex];
+                try
+                {
+                    dataGridView.CurrentCell = dataGridView[originalColumnIndex, originalRowIndex];
+                }
+                catch
+                {
+                    return false;
+                }
             }
 
             foreach (DataGridViewCell cell in originalSelectedCells)

@@ -281,6 +281,7 @@ namespace Lorravo.Configuration
             // 
             // numericUpDownIGNoPriorityCallTimeOut
             // 
+            this.numericUpDownIGNoPriorityCallTimeOut.DecimalPlaces = 1;
             this.numericUpDownIGNoPriorityCallTimeOut.Increment = new decimal(new int[] {
             5,
             0,

@@ -238,6 +238,9 @@ namespace Lorravo.Configuration
         {
             get
             {
+                // A title given to the setter is returned as it is.
+                if (!string.IsNullOrEmpty(_ApplicationTitle))
+                    return _ApplicationTitle;
                 if ((_branding.ProductName == "") || (_branding.ProductName == null))
                 {
                     _ApplicationTitle = "Lorravo";
@@ -1111,7 +1114,7 @@ namespace Lorravo.Configuration
         #region IP Attendant Client Sttings Load & Save Methods
         public bool LoadIPAttendantOptions()
         {
-            RegistryKey _registryKey = Registry.LocalMachine.CreateSubKey(@"Software\Teldevan\Operator Module\Switchboard\PBX Connections\IP Attendant\Servers", RegistryKeyPermissionCheck.ReadWriteSubTree);
+            RegistryKey _registryKey = Registry.LocalMachine.CreateSubKey(@"Software\Teldevan\Operator Module\Switchboard\PBX Connections\IP Attendant\Servers", RegistryKeyPermissionCheck.ReadSubTree);
             string[] subKeys = _registryKey.GetSubKeyNames();
 
             IPAttendantList.Clear();
@@ -1119,7 +1122,7 @@ namespace Lorravo.Configuration
             // missing value leaves the matching field null.
             for (int i = 0, loopTo = subKeys.Length; i < loopTo; i++)
             {
-                RegistryKey serverRegKey = Registry.LocalMachine.CreateSubKey(string.Format(@"{0}\Switchboard\PBX Connections\IP Attendant\Servers\{1}", _rootKey, subKeys[i]), RegistryKeyPermissionCheck.ReadWriteSubTree);
+                RegistryKey serverRegKey = Registry.LocalMachine.CreateSubKey(string.Format(@"{0}\Switchboard\PBX Connections\IP Attendant\Servers\{1}", _rootKey, subKeys[i]), RegistryKeyPermissionCheck.ReadSubTree);
                 if (serverRegKey != null)
                 {
                     SwitchBoardConfig.IPAttendant _serverCfg = new SwitchBoardConfig.IPAttendant();
@@ -1131,8 +1134,10 @@ namespace Lorravo.Configuration
                     _serverCfg.PrimaryTN = (string)serverRegKey.GetValue("Primary TN");
                     _serverCfg.SecondaryTN = (string)serverRegKey.GetValue("Secondary TN");
                     IPAttendantList.Add(_serverCfg);
+                    serverRegKey.Close();
                 }
             }
+            _registryKey.Close();
             return true;
         }
         /// <summary>
@@ -1167,7 +1172,7 @@ namespace Lorravo.Configuration
                         _serverRegKey.SetValue("Target URI", IPAttendantList[i].TargetUri);
                         _serverRegKey.SetValue("Primary TN", IPAttendantList[i].PrimaryTN);
                         _serverRegKey.SetValue("Secondary TN", IPAttendantList[i].SecondaryTN);
-
+                        _serverRegKey.Close();
                     }
 
                     _newKeyNames.Add(string.Format("Server {0}", _serverInstance));
@@ -1183,6 +1188,7 @@ namespace Lorravo.Configuration
                         _regKey.DeleteSubKey(subKeys[i]);
                     }
                 }
+                _regKey.Close();
                    return true;
             }
             catch
@@ -1482,12 +1488,13 @@ namespace Lorravo.Configuration
 
                 _iciDataTable.Columns.Add(_iciColourColumnName);
                 _iciDataTable.Columns[IciColourColumnName].DataType = System.Type.GetType("System.Int32");
+            }
 
-                for (i = 0; i < _flexMaxIDCount; i++)
-                {
-                    // ICI numbers run from 0, matching the registry suffixes 00 to 19.
-                    _iciDataTable.Rows.Add(new object[] {i, _iciText[i], _iciPriority[i], _IsIciPcnEnabled[i], _iciPriorityColourAsWin32[i]});
-                }
+            // The rows are filled on every load, since the table was cleared above.
+            for (i = 0; i < _flexMaxIDCount; i++)
+            {
+                // ICI numbers run from 0, matching the registry suffixes 00 to 19.
+                _iciDataTable.Rows.Add(new object[] {i, _iciText[i], _iciPriority[i], _IsIciPcnEnabled[i], _iciPriorityColourAsWin32[i]});
             }
         }
         private void DefineICIRegistryKeys()
@@ -1602,33 +1609,34 @@ namespace Lorravo.Configuration
 
                 _flexDataTable.Columns.Add(FlexNameColumnName);
                 _flexDataTable.Columns[FlexNameColumnName].DataType = System.Type.GetType("System.String");
+            }
 
-                // populate the table with data from the INI arrays
-                for (int lineIndex = 0; lineIndex < _flexMaxIDCount; lineIndex++)
+            // populate the table with data from the INI arrays on every load, since the table was
+            // cleared above
+            for (int lineIndex = 0; lineIndex < _flexMaxIDCount; lineIndex++)
+            {
+                _IsFlexPresent = false;
+                // i is declared outside the loop so that after break it still points at the
+                // matching row of _flexList.
+                int i=0;
+                // Length / Rank gives the number of rows only because the array is two columns
+                // wide: 48 elements / 2 = 24 rows. Rank counts dimensions, not columns, so a
+                // third column would change this count.
+                for (i = 0; i < _flexList.Length / _flexList.Rank; i++)   // i will contain the index of the item in the _flexList array that corresponds to the requested Flex ID
                 {
-                    _IsFlexPresent = false;
-                    // i is declared outside the loop so that after break it still points at the
-                    // matching row of _flexList.
-                    int i=0;
-                    // Length / Rank gives the number of rows only because the array is two columns
-                    // wide: 48 elements / 2 = 24 rows. Rank counts dimensions, not columns, so a
-                    // third column would change this count.
-                    for (i = 0; i < _flexList.Length / _flexList.Rank; i++)   // i will contain the index of the item in the _flexList array that corresponds to the requested Flex ID
+                    // An empty stored value matches the first row, so an unset slot still gets
+                    // a "(not installed)" row. A code that is not in the list gets no row,
+                    // which leaves the table shorter than twenty rows.
+                    if (_flexFeatureIDName[lineIndex] == _flexList[i, 1].ToString())
                     {
-                        // An empty stored value matches the first row, so an unset slot still gets
-                        // a "(not installed)" row. A code that is not in the list gets no row,
-                        // which leaves the table shorter than twenty rows.
-                        if (_flexFeatureIDName[lineIndex] == _flexList[i, 1].ToString())
-                        {
-                            _IsFlexPresent = true;
-                            break;
-                        }
+                        _IsFlexPresent = true;
+                        break;
                     }
-                    if (_IsFlexPresent == true)
-                    {
-                        // add requested lineIndex flex to the Flex data table
-                        _flexDataTable.Rows.Add(new object[] { lineIndex, _flexFeatureIDName[lineIndex], _flexList[i, 0].ToString() });
-                    }
+                }
+                if (_IsFlexPresent == true)
+                {
+                    // add requested lineIndex flex to the Flex data table
+                    _flexDataTable.Rows.Add(new object[] { lineIndex, _flexFeatureIDName[lineIndex], _flexList[i, 0].ToString() });
                 }
             }
         }
@@ -1703,15 +1711,16 @@ namespace Lorravo.Configuration
 
                 _numberPlanDataTable.Columns.Add(this.NumberPlanColumnName);
                 _numberPlanDataTable.Columns[NumberPlanColumnName].DataType = System.Type.GetType("System.String");
+            }
 
-                for (i = 0; i < _numberPlanMaxCount; i++)
+            // The rows are filled on every load, since the table was cleared above.
+            for (i = 0; i < _numberPlanMaxCount; i++)
+            {
+                // Empty slots are skipped, so gaps close up and the next save writes the
+                // remaining entries from slot 0 onward.
+                if ((_numberPlan[i] != "") && (_numberPlan[i] != null))
                 {
-                    // Empty slots are skipped, so gaps close up and the next save writes the
-                    // remaining entries from slot 0 onward.
-                    if ((_numberPlan[i] != "") && (_numberPlan[i] != null))
-                    {
-                        _numberPlanDataTable.Rows.Add(new object[] { _numberPlan[i] });
-                    }
+                    _numberPlanDataTable.Rows.Add(new object[] { _numberPlan[i] });
                 }
             }
         }
@@ -1882,7 +1891,8 @@ namespace Lorravo.Configuration
             if (_registryKey != null)
             {
                 _registryKey.SetValue("PrimaryCommDev", (object)HardwareCommunicationsPort);
-                _registryKey.SetValue("RanInterface", (object)0);
+                // 0 means no PSA interface and 1 multimedia, as LoadHardwareOptions reads it.
+                _registryKey.SetValue("RanInterface", (object)Convert.ToInt32(HardwarePSAInterfaceIsMultimedia));
                 if (_hardwarePbxInterfaceType == HardwarePBXInterfaceTypes.M2250_interface)
                 {
                     // These Interface/IfBox pairs mirror the load: M2250 writes 0/0 and M225 MIB
@@ -1931,6 +1941,7 @@ namespace Lorravo.Configuration
         /// </summary>
         private void SetListOfTypesOfService()
         {
+            _igClientTypesOfService.Clear();
             _igClientTypesOfService.Add("Default");
             _igClientTypesOfService.Add("CS1");
             _igClientTypesOfService.Add("AF11");
@@ -2027,10 +2038,9 @@ namespace Lorravo.Configuration
                         _igClientVoiceAudioDevice = "";
                     }
                     
-                    // The device is checked against HardwareSoundCards, the WMI list filled by
-                    // LoadHardwareOptions, so that list must be loaded first. A name not found in
-                    // it is cleared.
-                    if (HardwareSoundCards.Contains( _igClientVoiceAudioDevice )  == false)
+                    // The device is checked against IgClientSoundCards, the DirectSound list set
+                    // above, whose names the page offers. A name not found in it is cleared.
+                    if (IgClientSoundCards.Contains( _igClientVoiceAudioDevice )  == false)
                     {
                         _igClientVoiceAudioDevice = "";
                     }
@@ -2146,7 +2156,7 @@ namespace Lorravo.Configuration
         {
             try
             {
-                RegistryKey _regKey = Registry.LocalMachine.CreateSubKey(@"Software\Teldevan\Operator Module\Switchboard\PBX Connections\IP Attendant", RegistryKeyPermissionCheck.ReadWriteSubTree);
+                RegistryKey _regKey = Registry.LocalMachine.CreateSubKey(@"Software\Teldevan\Operator Module\Switchboard\PBX Connections\IP Attendant", RegistryKeyPermissionCheck.ReadSubTree);
                 string[] _regValueNames = _regKey.GetValueNames();
 
                 SetListOfSoundCardsShortNames();
@@ -2166,6 +2176,7 @@ namespace Lorravo.Configuration
                         IPAttendantHeadsetIntegration = Convert.ToBoolean(Convert.ToInt32(_regKey.GetValue("Nortel Headset Integration")));
                     }
                 }
+                _regKey.Close();
                 return true;
             }
             catch
@@ -2181,6 +2192,7 @@ namespace Lorravo.Configuration
                 // SetValue throws on a null device name, which makes this return false.
                 _regKey.SetValue("Audio Device", (object)IPAttendantAudioDevice);
                 _regKey.SetValue("Nortel Headset Integration", (object)Convert.ToInt32(IPAttendantHeadsetIntegration));
+                _regKey.Close();
                 return true;
             }
             catch
