@@ -40,20 +40,23 @@ namespace Lorravo.Tests
         }
 
         [Fact]
-        public void HardwarePageKeepsThePSAInterface()
+        public void HardwarePageKeepsThePSAInterfaceUntilM2250ForcesNone()
         {
+            // The page hides its PSA group: the installer's choice stands until the M2250
+            // interface, which takes no PSA interface, is picked.
             Machine.Install();
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SwitchboardKey))
+            {
+                key.SetValue("Interface", 2);
+                key.SetValue("RanInterface", 1);
+            }
             HardwareOptionsPage page = Plugins.Switchboard().Page<HardwareOptionsPage>();
-            Private.Field<RadioButton>(page, "radioButtonPBXUsesCIU").Checked = true;
-            Private.Field<RadioButton>(page, "radioButtonPSAUsesMultimedia").Checked = true;
             Assert.True(page.Save());
+            Assert.Equal(1, Machine.Value(SwitchboardKey, "RanInterface"));
 
-            HardwareOptionsPage multimedia = Plugins.Switchboard().Page<HardwareOptionsPage>();
-            Assert.True(Private.Field<RadioButton>(multimedia, "radioButtonPSAUsesMultimedia").Checked);
-            Private.Field<RadioButton>(multimedia, "radioButtonPSAUsesNone").Checked = true;
-            Assert.True(multimedia.Save());
-
-            Assert.True(Private.Field<RadioButton>(Plugins.Switchboard().Page<HardwareOptionsPage>(), "radioButtonPSAUsesNone").Checked);
+            Private.Field<RadioButton>(page, "radioButtonPBXUsesM2250").Checked = true;
+            Assert.True(page.Save());
+            Assert.Equal(0, Machine.Value(SwitchboardKey, "RanInterface"));
         }
 
         [Fact]
