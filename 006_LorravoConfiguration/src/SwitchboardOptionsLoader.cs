@@ -1114,7 +1114,7 @@ namespace Lorravo.Configuration
         #region IP Attendant Client Sttings Load & Save Methods
         public bool LoadIPAttendantOptions()
         {
-            RegistryKey _registryKey = Registry.LocalMachine.CreateSubKey(@"Software\Teldevan\Operator Module\Switchboard\PBX Connections\IP Attendant\Servers", RegistryKeyPermissionCheck.ReadSubTree);
+            RegistryKey _registryKey = Registry.LocalMachine.CreateSubKey(@"Software\Teldevan\Operator Module\Switchboard\PBX Connections\IP Attendant\Servers", RegistryKeyPermissionCheck.ReadWriteSubTree);
             string[] subKeys = _registryKey.GetSubKeyNames();
 
             IPAttendantList.Clear();
@@ -1122,7 +1122,7 @@ namespace Lorravo.Configuration
             // missing value leaves the matching field null.
             for (int i = 0, loopTo = subKeys.Length; i < loopTo; i++)
             {
-                RegistryKey serverRegKey = Registry.LocalMachine.CreateSubKey(string.Format(@"{0}\Switchboard\PBX Connections\IP Attendant\Servers\{1}", _rootKey, subKeys[i]), RegistryKeyPermissionCheck.ReadSubTree);
+                RegistryKey serverRegKey = Registry.LocalMachine.CreateSubKey(string.Format(@"{0}\Switchboard\PBX Connections\IP Attendant\Servers\{1}", _rootKey, subKeys[i]), RegistryKeyPermissionCheck.ReadWriteSubTree);
                 if (serverRegKey != null)
                 {
                     SwitchBoardConfig.IPAttendant _serverCfg = new SwitchBoardConfig.IPAttendant();
@@ -2156,7 +2156,7 @@ namespace Lorravo.Configuration
         {
             try
             {
-                RegistryKey _regKey = Registry.LocalMachine.CreateSubKey(@"Software\Teldevan\Operator Module\Switchboard\PBX Connections\IP Attendant", RegistryKeyPermissionCheck.ReadSubTree);
+                RegistryKey _regKey = Registry.LocalMachine.CreateSubKey(@"Software\Teldevan\Operator Module\Switchboard\PBX Connections\IP Attendant", RegistryKeyPermissionCheck.ReadWriteSubTree);
                 string[] _regValueNames = _regKey.GetValueNames();
 
                 SetListOfSoundCardsShortNames();
