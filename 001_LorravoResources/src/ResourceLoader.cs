@@ -104,8 +104,7 @@ namespace Lorravo.Resources
 
                     using (Bitmap bitmap = new Bitmap(stream))
                     {
-                        IntPtr h = bitmap.GetHicon();
-                        icon = Icon.FromHandle(h);
+                        icon = Icon.FromHandle(bitmap.GetHicon());
                     }
                 }
             }

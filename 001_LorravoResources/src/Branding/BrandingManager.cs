@@ -57,15 +57,15 @@ namespace Lorravo.Resources.Branding
             // This searches the executable's folder and all subfolders, and the ".resources"
             // extension selects the binary reader. If no file is found nothing is loaded, so
             // images and texts are null and the colour is Color.Empty.
-            string[] temp = Directory.GetFiles(Path.GetDirectoryName(Application.ExecutablePath), "*Branding.resources", SearchOption.AllDirectories);
+            string[] brandingFiles = Directory.GetFiles(Path.GetDirectoryName(Application.ExecutablePath), "*Branding.resources", SearchOption.AllDirectories);
 
-            if (temp.Length > 0)
+            if (brandingFiles.Length > 0)
             {
                 // The first file found is taken, then replaced by any later file whose name does
                 // not start with "Default". With DefaultBranding.resources and
                 // CustomerBranding.resources, the customer file is loaded whichever comes first.
                 // Among several non-Default files, the last one returned wins.
-                foreach (string filename in temp)
+                foreach (string filename in brandingFiles)
                 {
                     // always overwrite the default resource if you can
                     if (resourceLoader.Filename.Length == 0 || !Path.GetFileName(filename).StartsWith("Default", StringComparison.CurrentCultureIgnoreCase))
@@ -87,9 +87,9 @@ namespace Lorravo.Resources.Branding
         /// </summary>
         public System.Drawing.Icon ApplicationIcon { get { return resourceLoader.getIcon(BrandingValues.ApplicationIcon.ToString()); } }
         public System.Drawing.Font ApplicationFont { get { return resourceLoader.getFont(BrandingValues.ApplicationFont.ToString()); } }
-        public string ApplicationName { get { return resourceLoader.getTextValue(BrandingValues.ApplicationName.ToString()); ; } }
-        public string VendorName { get { return resourceLoader.getTextValue(BrandingValues.VendorName.ToString()); ; } }
-        public Color ApplicationBackColour { get { return resourceLoader.getColour(BrandingValues.ApplicationBackColour.ToString()); ; } }
+        public string ApplicationName { get { return resourceLoader.getTextValue(BrandingValues.ApplicationName.ToString()); } }
+        public string VendorName { get { return resourceLoader.getTextValue(BrandingValues.VendorName.ToString()); } }
+        public Color ApplicationBackColour { get { return resourceLoader.getColour(BrandingValues.ApplicationBackColour.ToString()); } }
 
         public Image AnswerButton { get { return resourceLoader.getImage(BrandingValues.AnswerButton.ToString()); } }
         public Image DropButton { get { return resourceLoader.getImage(BrandingValues.DropButton.ToString()); } }
