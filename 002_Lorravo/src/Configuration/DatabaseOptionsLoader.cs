@@ -150,12 +150,12 @@ namespace Lorravo.Configuration
             {
                 // The value names under ODBC Data Sources are the data source names. A missing
                 // key gives an empty array.
-                RegistryKey sks = Registry.LocalMachine.OpenSubKey(@"Software\ODBC\ODBC.INI\ODBC Data Sources");
+                RegistryKey dataSourcesKey = Registry.LocalMachine.OpenSubKey(@"Software\ODBC\ODBC.INI\ODBC Data Sources");
 
-                if (sks != null)
+                if (dataSourcesKey != null)
                 {
-                    dataSources = sks.GetValueNames();
-                    sks.Close();
+                    dataSources = dataSourcesKey.GetValueNames();
+                    dataSourcesKey.Close();
                 }
                 else
                 {
@@ -172,21 +172,21 @@ namespace Lorravo.Configuration
 
         private void LoadIntuitionDatasource()
         {
-            RegistryKey sks = Registry.LocalMachine.OpenSubKey(@"Software\ODBC\ODBC.INI\Intuition");
+            RegistryKey intuitionKey = Registry.LocalMachine.OpenSubKey(@"Software\ODBC\ODBC.INI\Intuition");
 
             // Defaults apply to each missing value. If the Intuition key itself is absent, the
             // fields keep their previous values.
-            if (sks != null)
+            if (intuitionKey != null)
             {
-                _databaseName = (string)sks.GetValue("Database", "Intuition");
-                _serverName = (string)sks.GetValue("Server", @"(local)\Teldevan");
+                _databaseName = (string)intuitionKey.GetValue("Database", "Intuition");
+                _serverName = (string)intuitionKey.GetValue("Server", @"(local)\Teldevan");
 
-                string lResult = (string)sks.GetValue("Trusted_Connection", "No");
+                string trustedConnection = (string)intuitionKey.GetValue("Trusted_Connection", "No");
                 // Any value starting with Y or y, e.g. "Yes", means Windows authentication. "No"
                 // or anything else means SQL sign-in.
-                _windowsAuthentication = lResult.StartsWith("Y", StringComparison.CurrentCultureIgnoreCase);
+                _windowsAuthentication = trustedConnection.StartsWith("Y", StringComparison.CurrentCultureIgnoreCase);
 
-                sks.Close();
+                intuitionKey.Close();
             }
         }
 
@@ -194,10 +194,10 @@ namespace Lorravo.Configuration
         {
             // The key is opened writable because CreateSubKey below needs write access to
             // ODBC.INI. Writing under HKEY_LOCAL_MACHINE requires administrator rights.
-            RegistryKey sks = Registry.LocalMachine.OpenSubKey(@"Software\ODBC\ODBC.INI", true);
+            RegistryKey odbcKey = Registry.LocalMachine.OpenSubKey(@"Software\ODBC\ODBC.INI", true);
 
             //Create all the registry keys if they don't already exist.
-            RegistryKey regkey = sks.CreateSubKey("ODBC Data Sources", RegistryKeyPermissionCheck.ReadWriteSubTree);
+            RegistryKey regkey = odbcKey.CreateSubKey("ODBC Data Sources", RegistryKeyPermissionCheck.ReadWriteSubTree);
 
             if (regkey != null)
             {
@@ -207,7 +207,7 @@ namespace Lorravo.Configuration
                 regkey.Close();
             }
 
-            regkey = sks.CreateSubKey("Intuition", RegistryKeyPermissionCheck.ReadWriteSubTree);
+            regkey = odbcKey.CreateSubKey("Intuition", RegistryKeyPermissionCheck.ReadWriteSubTree);
 
             if (regkey != null)
             {
@@ -230,7 +230,7 @@ namespace Lorravo.Configuration
 
                 regkey.Close();
             }
-            sks.Close();
+            odbcKey.Close();
         }
 
         public bool SaveLoginModes()
