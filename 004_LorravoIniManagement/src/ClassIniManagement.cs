@@ -86,18 +86,16 @@ namespace Lorravo.IniManagement
             List<string> Categories;
 
             // Returns the Categories in the INI File...
-            string s = new string(' ', 65536);
+            string buffer = new string(' ', 65536);
 
             // With a null section, the API fills the buffer with every section name, each ending
             // in a null character and the whole list ending in a second null. Unused characters
             // stay as spaces.
-            GetPrivateProfileString(null, null, null, s, 65536, iniFile);
-
-            string workStr = s;
+            GetPrivateProfileString(null, null, null, buffer, 65536, iniFile);
 
             // For sections A and B the buffer reads "A\0B\0\0" followed by spaces, so the split
             // gives "A", "B", "" and the spaces. The two removals leave "A" and "B".
-            Categories = new List<string>(workStr.Split('\0'));
+            Categories = new List<string>(buffer.Split('\0'));
 
             // Remove last two null entries
             Categories.RemoveRange((Categories.Count - 2), 2);
@@ -109,15 +107,13 @@ namespace Lorravo.IniManagement
             List<string> Keys;
 
             // Returns the Keys in an Category
-            string s = new string(' ', 32768);
+            string buffer = new string(' ', 32768);
 
             // A null key makes the API list every key name in the section, in the same double-null
             // format as the section list.
-            GetPrivateProfileString(category, null, null, s, 32768, iniFile);
+            GetPrivateProfileString(category, null, null, buffer, 32768, iniFile);
 
-            string workStr = s;
-
-            Keys = new List<string>(workStr.Split('\0'));
+            Keys = new List<string>(buffer.Split('\0'));
 
             // Remove last two null entries
             Keys.RemoveRange((Keys.Count - 2), 2);
@@ -126,15 +122,13 @@ namespace Lorravo.IniManagement
         }
         public string GetIniFileString(string iniFile, string category, string key, string defaultValue)
         {
-            string s = new string(' ', 1024);
+            string buffer = new string(' ', 1024);
 
             // When the key is absent, defaultValue is copied into the buffer. Values longer than
             // 1023 characters come back truncated.
-            GetPrivateProfileString(category, key, defaultValue, s, 1024, iniFile);
+            GetPrivateProfileString(category, key, defaultValue, buffer, 1024, iniFile);
 
-            string workStr = s;
-
-            return workStr.Split('\0')[0];
+            return buffer.Split('\0')[0];
         }
         public string GetIniFile_FullPath()
         {
