@@ -11,12 +11,9 @@ namespace Lorravo.Configuration
         // Declares a method to publish Event that an option page has changed settings
         public event OptionPageChangeSettings OnOptionPageChangeSettings;
 
-
         private bool _settingsHaveLoaded;
 
         private ConfigFormCommon _copyOfParentConfigFormCommon;
-
-
 
         protected bool SettingsHaveLoaded
         {
@@ -30,8 +27,6 @@ namespace Lorravo.Configuration
             }
         }
 
-
-
         /// <summary>
         /// The event is null while nothing is subscribed, so it is checked before it is raised.
         /// </summary>
@@ -42,11 +37,6 @@ namespace Lorravo.Configuration
                 OnOptionPageChangeSettings(control);
             }
         }
-
-
-
-
-
 
         /// <summary>
         /// This matches the EventHandler signature, so child controls' change events can be
@@ -59,8 +49,6 @@ namespace Lorravo.Configuration
                 DoOnOptionPageChangeSettings(this);
             }
         }
-
-
 
         public ConfigFormCommon CopyOfParentConfigFormCommon
         {
@@ -79,9 +67,6 @@ namespace Lorravo.Configuration
                 value = (ConfigFormCommon)this.FindForm();
             }
         }
-
-
-
 
         private void InitializeComponent()
         {

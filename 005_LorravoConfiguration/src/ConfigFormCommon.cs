@@ -1086,10 +1086,9 @@ namespace Lorravo.Configuration
 
                 if (helpProvider.HelpNamespace != null)
                 {
-                    string strHelpTopicHTM_URL_FileName = HelpTopic_HTM_URL_FileName;
                     // The mk:@MSITStore: form addresses a topic inside a compiled help file: the
                     // .chm path, then "::/", then the topic file within it.
-                    webBrowserContextSensativeHelp.Navigate("mk:@MSITStore:" + helpProvider.HelpNamespace + "::/" + strHelpTopicHTM_URL_FileName);
+                    webBrowserContextSensativeHelp.Navigate("mk:@MSITStore:" + helpProvider.HelpNamespace + "::/" + HelpTopic_HTM_URL_FileName);
 
                     if (!webBrowserContextSensativeHelp.Visible)
                     {
@@ -1639,7 +1638,7 @@ namespace Lorravo.Configuration
                 {
                     Width = _minimumWidthInHelpMode;
                 }
-                webBrowserContextSensativeHelp.Width = (int)Convert.ToInt16(tableLayoutPanelPageHolder.ColumnStyles[2].Width -
+                webBrowserContextSensativeHelp.Width = Convert.ToInt16(tableLayoutPanelPageHolder.ColumnStyles[2].Width -
                     tableLayoutPanelPageHolder.Padding.Left * 2);
             }
         }

@@ -1,4 +1,4 @@
- namespace Lorravo.Configuration
+namespace Lorravo.Configuration
 {
     /// <summary>
     /// Both has the value 3, which equals Wizard (1) plus Advanced (2).
