@@ -105,7 +105,7 @@ namespace Lorravo.Configuration {
         public bool Reload() {
             // If loading fails, the controls keep what they showed before and false is returned.
             if (_optionsLoader.LoadGeneralOptions()) {
-                // ToString gives plain digits, which Convert.ToInt32 in Save reads back unchanged.
+                // ToString gives plain digits, which int.TryParse in Save reads back unchanged.
                 textBoxTrunkGroups.Text = _optionsLoader.GeneralTrunkGroups.ToString();
                 textBoxCallForward.Text = _optionsLoader.GeneralCallForward;
                 textBoxCallForwardNoAnswer.Text = _optionsLoader.GeneralCallForwardNoAnswer;

@@ -738,18 +738,18 @@ namespace Lorravo.Configuration
 
             // Range checking etc will be done on this field, so just return a unique IP address
             bool finished = false;
-            int i2 = 0;
+            int rowIndex = 0;
             int fourthPart = Convert.ToInt16(ipAddressParts[3]);
             while (!finished)
             {
                 // The fourth part wraps from 255 to 0, so it stays a valid address part.
                 fourthPart = (fourthPart + 1) % 256;
                 newIPAddress = ipAddressParts[0] + "." + ipAddressParts[1] + "." + ipAddressParts[2] + "." + fourthPart;
-                i2 = 0;
+                rowIndex = 0;
                 finished = true;
-                for (; i2 < dataGridViewIntuitionGateways.RowCount; i2++)
+                for (; rowIndex < dataGridViewIntuitionGateways.RowCount; rowIndex++)
                 {
-                    if (dataGridViewIntuitionGateways[_optionsLoader.IntuitionGatewayRemoteIPColumnName, i2].Value.ToString() == newIPAddress.ToString())
+                    if (dataGridViewIntuitionGateways[_optionsLoader.IntuitionGatewayRemoteIPColumnName, rowIndex].Value.ToString() == newIPAddress.ToString())
                     {
                         finished = false;
                     }

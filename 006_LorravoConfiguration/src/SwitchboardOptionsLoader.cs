@@ -1019,18 +1019,18 @@ namespace Lorravo.Configuration
             {
                 // Defaults apply only when a value is absent: 10 trunk groups and the codes CFWD,
                 // CFNA, HUNT, 1 and VIP.
-                _generalTrunkGroups = Convert.ToInt32(_registryKey.GetValue("NofTGB", (object)10));
-                _generalCallForward = (string)_registryKey.GetValue("CFWD", (object)"CFWD");
-                _generalCallForwardNoAnswer = (string)_registryKey.GetValue("CFNA", (object)"CFNA");
-                _generalHuntGroups = (string)_registryKey.GetValue("HUNT", (object)"HUNT");
-                _generalSpreCode = (string)_registryKey.GetValue("SPRE", (object)"1");
-                _generalVipCode = (string)_registryKey.GetValue("VIPWakeUp", (object)"VIP");
+                _generalTrunkGroups = Convert.ToInt32(_registryKey.GetValue("NofTGB", 10));
+                _generalCallForward = (string)_registryKey.GetValue("CFWD", "CFWD");
+                _generalCallForwardNoAnswer = (string)_registryKey.GetValue("CFNA", "CFNA");
+                _generalHuntGroups = (string)_registryKey.GetValue("HUNT", "HUNT");
+                _generalSpreCode = (string)_registryKey.GetValue("SPRE", "1");
+                _generalVipCode = (string)_registryKey.GetValue("VIPWakeUp", "VIP");
                 // Flags are stored as 0 or 1, and any non-zero number reads as true. Database
                 // lookup and the absence check default to on, alarm detection to off.
-                _generalDbLookup = Convert.ToBoolean(Convert.ToInt32(_registryKey.GetValue("DBLookup", (object)Convert.ToInt32(true))));
-                _generalCheckAbsence = Convert.ToBoolean(Convert.ToInt32(_registryKey.GetValue("AbsenceLookup", (object)Convert.ToInt32(true))));
-                _generalIsMajorAlarmDetectionEnabled = Convert.ToBoolean(Convert.ToInt32(_registryKey.GetValue("DetectMajorAlarm", (object)Convert.ToInt32(false))));
-                _generalIsMinorAlarmDetectionEnabled = Convert.ToBoolean(Convert.ToInt32(_registryKey.GetValue("DetectMinorAlarm", (object)Convert.ToInt32(false))));
+                _generalDbLookup = Convert.ToBoolean(Convert.ToInt32(_registryKey.GetValue("DBLookup", Convert.ToInt32(true))));
+                _generalCheckAbsence = Convert.ToBoolean(Convert.ToInt32(_registryKey.GetValue("AbsenceLookup", Convert.ToInt32(true))));
+                _generalIsMajorAlarmDetectionEnabled = Convert.ToBoolean(Convert.ToInt32(_registryKey.GetValue("DetectMajorAlarm", Convert.ToInt32(false))));
+                _generalIsMinorAlarmDetectionEnabled = Convert.ToBoolean(Convert.ToInt32(_registryKey.GetValue("DetectMinorAlarm", Convert.ToInt32(false))));
                 _registryKey.Close();
                 _returnValue = true;
             }
@@ -1044,16 +1044,16 @@ namespace Lorravo.Configuration
             RegistryKey _registryKey = Registry.LocalMachine.CreateSubKey(_rootKey + "\\Switchboard", RegistryKeyPermissionCheck.ReadWriteSubTree);
             if (_registryKey != null)
             {
-                _registryKey.SetValue("NofTGB", (object)_generalTrunkGroups);
-                _registryKey.SetValue("CFWD", (object)_generalCallForward);
-                _registryKey.SetValue("CFNA", (object)_generalCallForwardNoAnswer);
-                _registryKey.SetValue("HUNT", (object)_generalHuntGroups);
-                _registryKey.SetValue("SPRE", (object)_generalSpreCode);
-                _registryKey.SetValue("VIPWakeUp", (object)_generalVipCode);
-                _registryKey.SetValue("DBLookup", (object)Convert.ToInt32(_generalDbLookup));
-                _registryKey.SetValue("AbsenceLookup", (object)Convert.ToInt32(_generalCheckAbsence));
-                _registryKey.SetValue("DetectMajorAlarm", (object)Convert.ToInt32(_generalIsMajorAlarmDetectionEnabled));
-                _registryKey.SetValue("DetectMinorAlarm", (object)Convert.ToInt32(_generalIsMinorAlarmDetectionEnabled));
+                _registryKey.SetValue("NofTGB", _generalTrunkGroups);
+                _registryKey.SetValue("CFWD", _generalCallForward);
+                _registryKey.SetValue("CFNA", _generalCallForwardNoAnswer);
+                _registryKey.SetValue("HUNT", _generalHuntGroups);
+                _registryKey.SetValue("SPRE", _generalSpreCode);
+                _registryKey.SetValue("VIPWakeUp", _generalVipCode);
+                _registryKey.SetValue("DBLookup", Convert.ToInt32(_generalDbLookup));
+                _registryKey.SetValue("AbsenceLookup", Convert.ToInt32(_generalCheckAbsence));
+                _registryKey.SetValue("DetectMajorAlarm", Convert.ToInt32(_generalIsMajorAlarmDetectionEnabled));
+                _registryKey.SetValue("DetectMinorAlarm", Convert.ToInt32(_generalIsMinorAlarmDetectionEnabled));
                 _registryKey.Close();
                 _returnValue = true;
             }
@@ -1071,7 +1071,7 @@ namespace Lorravo.Configuration
             if (_registryKey != null)
             {
                 _playAlert = true;
-                _incomingCallSoundFile = (string)_registryKey.GetValue("SoundFile", (object)"");
+                _incomingCallSoundFile = (string)_registryKey.GetValue("SoundFile", "");
                 if (_incomingCallSoundFile.Length > 0)
                 {
                     _playAlert = true;
@@ -1082,10 +1082,10 @@ namespace Lorravo.Configuration
                 }
                 // When PlayIncomingCallAlert has never been stored, the alert defaults to on only
                 // if a sound file is set.
-                _IncomingCallPlaySignal = Convert.ToBoolean(Convert.ToInt32(_registryKey.GetValue("PlayIncomingCallAlert", (object)Convert.ToInt32(_playAlert))));
-                _incomingCallAudioDevice = ((string)_registryKey.GetValue("IncomingCallSoundCard", (object)""));
-                _IncomingCallRepeatSignal = Convert.ToBoolean(Convert.ToInt32(_registryKey.GetValue("Repeat Incoming Call Signal", (object)Convert.ToInt32(false))));
-                _incomingCallRepeatDelay = Convert.ToInt32(_registryKey.GetValue("Repeat Incoming Call Delay", (object)1000));
+                _IncomingCallPlaySignal = Convert.ToBoolean(Convert.ToInt32(_registryKey.GetValue("PlayIncomingCallAlert", Convert.ToInt32(_playAlert))));
+                _incomingCallAudioDevice = ((string)_registryKey.GetValue("IncomingCallSoundCard", ""));
+                _IncomingCallRepeatSignal = Convert.ToBoolean(Convert.ToInt32(_registryKey.GetValue("Repeat Incoming Call Signal", Convert.ToInt32(false))));
+                _incomingCallRepeatDelay = Convert.ToInt32(_registryKey.GetValue("Repeat Incoming Call Delay", 1000));
                 _registryKey.Close();
                 _returnValue = true;
             }
@@ -1100,11 +1100,11 @@ namespace Lorravo.Configuration
             _registryKey = Registry.LocalMachine.CreateSubKey(_rootKey + "\\Switchboard", RegistryKeyPermissionCheck.ReadWriteSubTree);
             if (_registryKey != null)
             {
-                _registryKey.SetValue("SoundFile", (object)_incomingCallSoundFile);
-                _registryKey.SetValue("PlayIncomingCallAlert", (object)Convert.ToInt32(_IncomingCallPlaySignal));
-                _registryKey.SetValue("IncomingCallSoundCard", (object)_incomingCallAudioDevice);
-                _registryKey.SetValue("Repeat Incoming Call Signal", (object)Convert.ToInt32(_IncomingCallRepeatSignal));
-                _registryKey.SetValue("Repeat Incoming Call Delay", (object)Convert.ToInt32(_incomingCallRepeatDelay));
+                _registryKey.SetValue("SoundFile", _incomingCallSoundFile);
+                _registryKey.SetValue("PlayIncomingCallAlert", Convert.ToInt32(_IncomingCallPlaySignal));
+                _registryKey.SetValue("IncomingCallSoundCard", _incomingCallAudioDevice);
+                _registryKey.SetValue("Repeat Incoming Call Signal", Convert.ToInt32(_IncomingCallRepeatSignal));
+                _registryKey.SetValue("Repeat Incoming Call Delay", Convert.ToInt32(_incomingCallRepeatDelay));
                 _registryKey.Close();
                 _returnValue = true;
             }
@@ -1120,7 +1120,7 @@ namespace Lorravo.Configuration
             IPAttendantList.Clear();
             // Position follows the order GetSubKeyNames returns, not the number in the key name. A
             // missing value leaves the matching field null.
-            for (int i = 0, loopTo = subKeys.Length; i < loopTo; i++)
+            for (int i = 0; i < subKeys.Length; i++)
             {
                 RegistryKey serverRegKey = Registry.LocalMachine.CreateSubKey(string.Format(@"{0}\Switchboard\PBX Connections\IP Attendant\Servers\{1}", _rootKey, subKeys[i]), RegistryKeyPermissionCheck.ReadWriteSubTree);
                 if (serverRegKey != null)
@@ -1533,7 +1533,7 @@ namespace Lorravo.Configuration
             {
                 // The global PCN flag falls back to its current value, which is false on a fresh
                 // instance. Any non-zero stored number reads as true.
-                _temp = Convert.ToInt32(_registryKey.GetValue(_iciRegKeyEnabled, (object)Convert.ToInt32(_IciIsPcnEnabled)));
+                _temp = Convert.ToInt32(_registryKey.GetValue(_iciRegKeyEnabled, Convert.ToInt32(_IciIsPcnEnabled)));
                 _IciIsPcnEnabled = Convert.ToBoolean(_temp);
                 for (int i = 0; i < _flexMaxIDCount; i++)
                 {
@@ -1544,7 +1544,7 @@ namespace Lorravo.Configuration
                     _temp = 0;
                     _temp = Convert.ToInt32(_registryKey.GetValue(_iciPcnRegKey[i], Convert.ToInt32(_iciIsPcnDefault)));
                     _IsIciPcnEnabled[i] = Convert.ToBoolean(_temp);
-                    _iciPriorityColourAsWin32[i] = (int)_registryKey.GetValue(_iciPriorityColourRegKey[i], (object)_iciPriorityColourAsWin32Default);
+                    _iciPriorityColourAsWin32[i] = (int)_registryKey.GetValue(_iciPriorityColourRegKey[i], _iciPriorityColourAsWin32Default);
                 }
                 _registryKey.Close();
                 PopulateICITable();
@@ -1575,10 +1575,10 @@ namespace Lorravo.Configuration
                 }
                 for (int i = 0; i < _flexMaxIDCount; i++)
                 {
-                     _registryKey.SetValue(_iciTextRegKey[i], (object)_iciText[i] );
-                    _registryKey.SetValue(_iciPriorityRegKey[i], (object)_iciPriority[i]);
-                    _registryKey.SetValue(_iciPcnRegKey[i], (object)Convert.ToInt32(_IsIciPcnEnabled[i]));
-                    _registryKey.SetValue(_iciPriorityColourRegKey[i], (object)_iciPriorityColourAsWin32[i]);
+                     _registryKey.SetValue(_iciTextRegKey[i], _iciText[i] );
+                    _registryKey.SetValue(_iciPriorityRegKey[i], _iciPriority[i]);
+                    _registryKey.SetValue(_iciPcnRegKey[i], Convert.ToInt32(_IsIciPcnEnabled[i]));
+                    _registryKey.SetValue(_iciPriorityColourRegKey[i], _iciPriorityColourAsWin32[i]);
                 }
                 _registryKey.Close();
                 return true;
@@ -1687,7 +1687,7 @@ namespace Lorravo.Configuration
                 {
                     // Each row is written to the slot of its position, not of its FlexID, and
                     // Rows[i] needs all twenty rows to be present.
-                    _registryKey.SetValue(_flexRegKey[i], (object)_flexDataTable.Rows[i][_flexFeatureColumnName].ToString());
+                    _registryKey.SetValue(_flexRegKey[i], _flexDataTable.Rows[i][_flexFeatureColumnName].ToString());
                 }
                 _registryKey.Close();
                 return true;
@@ -1760,7 +1760,7 @@ namespace Lorravo.Configuration
             {
                 for (int i = 0; i < _numberPlanMaxCount; i++)
                 {
-                    _numberPlan[i] = (string)_registryKey.GetValue(_numberPlanRegKey[i], (object)"");
+                    _numberPlan[i] = (string)_registryKey.GetValue(_numberPlanRegKey[i], "");
                 }
                 _registryKey.Close();
                 PopulateNumberPlanTable();
@@ -1792,11 +1792,11 @@ namespace Lorravo.Configuration
                 // The table may hold no more than 100 rows, the size of the key-name array.
                 for (int i = 0; i < _numberPlanDataTable.Rows.Count; i++)
                 {
-                    _registryKey.SetValue(_numberPlanRegKey[i], (object)_numberPlanDataTable.Rows[i][_numberPlanColumnName].ToString());
+                    _registryKey.SetValue(_numberPlanRegKey[i], _numberPlanDataTable.Rows[i][_numberPlanColumnName].ToString());
                 }
                 // NumberPlanEntries records how many slots were written: 3 rows fill
                 // NumberPlan0000 to NumberPlan0002 and store 3.
-                _registryKey.SetValue("NumberPlanEntries", (object)_numberPlanDataTable.Rows.Count);
+                _registryKey.SetValue("NumberPlanEntries", _numberPlanDataTable.Rows.Count);
                 _registryKey.Close();
                 return true;
             }
@@ -1808,16 +1808,16 @@ namespace Lorravo.Configuration
 
             _registryKey = Registry.LocalMachine.CreateSubKey(_rootKey + "\\Switchboard", RegistryKeyPermissionCheck.ReadWriteSubTree);
 
-            HardwareCommunicationsPort = (string)_registryKey.GetValue("PrimaryCommDev", (object)"None");
+            HardwareCommunicationsPort = (string)_registryKey.GetValue("PrimaryCommDev", "None");
             if (_registryKey != null)
             {
                 // Interface 0 covers two types, told apart by IfBox: 0 means M2250 and anything
                 // else means M225 MIB. Values 2, 3 and 4 map to the enum directly. Any other
                 // value, such as 1, only shows a message and leaves the type unchanged. The (int)
                 // casts require DWORD values.
-                if ((int)_registryKey.GetValue("Interface", (object)0) == 0)
+                if ((int)_registryKey.GetValue("Interface", 0) == 0)
                 {
-                    if ((int)_registryKey.GetValue("IfBox", (object)0) == 0)
+                    if ((int)_registryKey.GetValue("IfBox", 0) == 0)
                     {
                         _hardwarePbxInterfaceType = HardwarePBXInterfaceTypes.M2250_interface;
                     }
@@ -1826,18 +1826,18 @@ namespace Lorravo.Configuration
                         _hardwarePbxInterfaceType = HardwarePBXInterfaceTypes.M225_MIB_interface;
                     }
                 }
-                else if ((int)_registryKey.GetValue("Interface", (object)0) == 2)
+                else if ((int)_registryKey.GetValue("Interface", 0) == 2)
                 {
                     _hardwarePbxInterfaceType = HardwarePBXInterfaceTypes.CIU_interface;
                 }
-                else if ((int)_registryKey.GetValue("Interface", (object)0) == 3)
+                else if ((int)_registryKey.GetValue("Interface", 0) == 3)
                 {
                     // For both IP-based types the port is reported as None whatever PrimaryCommDev
                     // holds.
                     _hardwarePbxInterfaceType = HardwarePBXInterfaceTypes.Intuition_Gateway;
                     HardwareCommunicationsPort = "None";
                 }
-                else if ((int)_registryKey.GetValue("Interface", (object)0) == 4)
+                else if ((int)_registryKey.GetValue("Interface", 0) == 4)
                 {
                     _hardwarePbxInterfaceType = HardwarePBXInterfaceTypes.IP_Attendant;
                     HardwareCommunicationsPort = "None";
@@ -1848,7 +1848,7 @@ namespace Lorravo.Configuration
                 }
 
                 // RanInterface 0 means no PSA interface, and any other value means multimedia.
-                if ((int)_registryKey.GetValue("RanInterface", (object)0) == 0)
+                if ((int)_registryKey.GetValue("RanInterface", 0) == 0)
                 {
                     HardwareIsPsaInterfaceNone = true;
                     HardwarePSAInterfaceIsMultimedia = false;
@@ -1890,39 +1890,39 @@ namespace Lorravo.Configuration
             _registryKey = Registry.LocalMachine.CreateSubKey(_rootKey + "\\Switchboard", RegistryKeyPermissionCheck.ReadWriteSubTree);
             if (_registryKey != null)
             {
-                _registryKey.SetValue("PrimaryCommDev", (object)HardwareCommunicationsPort);
+                _registryKey.SetValue("PrimaryCommDev", HardwareCommunicationsPort);
                 // 0 means no PSA interface and 1 multimedia, as LoadHardwareOptions reads it.
-                _registryKey.SetValue("RanInterface", (object)Convert.ToInt32(HardwarePSAInterfaceIsMultimedia));
+                _registryKey.SetValue("RanInterface", Convert.ToInt32(HardwarePSAInterfaceIsMultimedia));
                 if (_hardwarePbxInterfaceType == HardwarePBXInterfaceTypes.M2250_interface)
                 {
                     // These Interface/IfBox pairs mirror the load: M2250 writes 0/0 and M225 MIB
                     // writes 0/1. The other types write Interface 2, 3 or 4 and leave IfBox
                     // untouched.
-                    _registryKey.SetValue("Interface", (object)0);
-                    _registryKey.SetValue("IfBox", (object)0);
+                    _registryKey.SetValue("Interface", 0);
+                    _registryKey.SetValue("IfBox", 0);
                 }
                 else if (_hardwarePbxInterfaceType == HardwarePBXInterfaceTypes.M225_MIB_interface)
                 {
-                    _registryKey.SetValue("Interface", (object)0);
-                    _registryKey.SetValue("IfBox", (object)1);
+                    _registryKey.SetValue("Interface", 0);
+                    _registryKey.SetValue("IfBox", 1);
                     if (HardwarePSAInterfaceIsMultimedia)
                     {
                     }
                 }
                 else if (_hardwarePbxInterfaceType == HardwarePBXInterfaceTypes.CIU_interface)
                 {
-                    _registryKey.SetValue("Interface", (object)2);
+                    _registryKey.SetValue("Interface", 2);
                     if (HardwarePSAInterfaceIsMultimedia)
                     {
                     }
                 }
                 else if (_hardwarePbxInterfaceType == HardwarePBXInterfaceTypes.Intuition_Gateway)
                 {
-                    _registryKey.SetValue("Interface", (object)3);
+                    _registryKey.SetValue("Interface", 3);
                 }
                 else if (_hardwarePbxInterfaceType == HardwarePBXInterfaceTypes.IP_Attendant)
                 {
-                    _registryKey.SetValue("Interface", (object)4);
+                    _registryKey.SetValue("Interface", 4);
                 }
                 else
                 {
@@ -2081,7 +2081,7 @@ namespace Lorravo.Configuration
             {
                 int _temp;
                 // Headset integration defaults to enabled when the value is absent.
-                _temp = Convert.ToInt32(_registryKey.GetValue(_igClientIntegrateNortelAudioDeviceEnabledRegKey, (object)Convert.ToInt32(true)));
+                _temp = Convert.ToInt32(_registryKey.GetValue(_igClientIntegrateNortelAudioDeviceEnabledRegKey, Convert.ToInt32(true)));
                 _igClientIsIntegrateNortelAudioDeviceEnabled = Convert.ToBoolean(_temp);
                 _registryKey.Close();
                 return true;
@@ -2141,7 +2141,7 @@ namespace Lorravo.Configuration
             RegistryKey _registryKey = Registry.LocalMachine.CreateSubKey(_rootKey + "\\Switchboard", RegistryKeyPermissionCheck.ReadWriteSubTree);
             if (_registryKey != null)
             {
-                _registryKey.SetValue(_igClientIntegrateNortelAudioDeviceEnabledRegKey, (object)Convert.ToInt32(_igClientIsIntegrateNortelAudioDeviceEnabled));
+                _registryKey.SetValue(_igClientIntegrateNortelAudioDeviceEnabledRegKey, Convert.ToInt32(_igClientIsIntegrateNortelAudioDeviceEnabled));
                 _registryKey.Close();
             }
             else
@@ -2190,8 +2190,8 @@ namespace Lorravo.Configuration
             {
                 RegistryKey _regKey = Registry.LocalMachine.CreateSubKey(@"Software\Teldevan\Operator Module\Switchboard\PBX Connections\IP Attendant", RegistryKeyPermissionCheck.ReadWriteSubTree);
                 // SetValue throws on a null device name, which makes this return false.
-                _regKey.SetValue("Audio Device", (object)IPAttendantAudioDevice);
-                _regKey.SetValue("Nortel Headset Integration", (object)Convert.ToInt32(IPAttendantHeadsetIntegration));
+                _regKey.SetValue("Audio Device", IPAttendantAudioDevice);
+                _regKey.SetValue("Nortel Headset Integration", Convert.ToInt32(IPAttendantHeadsetIntegration));
                 _regKey.Close();
                 return true;
             }
