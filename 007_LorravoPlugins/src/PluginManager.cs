@@ -52,14 +52,10 @@ namespace Lorravo.Plugins
                     {
                         // An instance registered under several interfaces is added once per
                         // interface, so the list can hold duplicates.
-                        foreach (KeyValuePair<string, IDictionary<string, object>> kv1 in this.ClassReferences)
+                        foreach (KeyValuePair<string, IDictionary<string, object>> pluginTypes in this.ClassReferences)
                         {
-                            Object boxedTypes = kv1;
-                            KeyValuePair<string, IDictionary<string, object>> pluginTypes = (KeyValuePair<string, IDictionary<string, object>>)boxedTypes;
-                            foreach (KeyValuePair<string, object> kv2 in (IDictionary<string, object>)pluginTypes.Value)
+                            foreach (KeyValuePair<string, object> plugin in pluginTypes.Value)
                             {
-                                Object boxedPlugin = kv2;
-                                KeyValuePair<string, object> plugin = (KeyValuePair<string,object>)boxedPlugin;
                                 IPlugin ip = plugin.Value as IPlugin;
                                 if (ip != null)
                                     plugins.Add(ip);    
@@ -388,7 +384,7 @@ namespace Lorravo.Plugins
                         }
                         else
                         {
-                            ReferenceDictionary = (IDictionary<string, object>)this.ClassReferences[intfc.Name];
+                            ReferenceDictionary = this.ClassReferences[intfc.Name];
                         }
 
                         // One instance per class, created on the first accepted interface and
@@ -562,10 +558,10 @@ namespace Lorravo.Plugins
                 {
                     // Dictionary enumeration order is not defined, so "first" is whichever entry
                     // the dictionary yields first.
-                    IEnumerator obj = interfaceReferences.Values.GetEnumerator();
-                    if (obj.MoveNext())
+                    IEnumerator enumerator = interfaceReferences.Values.GetEnumerator();
+                    if (enumerator.MoveNext())
                     {
-                        plugin = obj.Current;
+                        plugin = enumerator.Current;
                     }
                 }
             }
