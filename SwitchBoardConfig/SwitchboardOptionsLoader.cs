@@ -2098,7 +2098,7 @@ namespace Lorravo.Configuration
             {
                 ClassIniManagement _iniFile = new ClassIniManagement(_iniFileName, ApplicationDirectory);
                 String _iniFilePath;
-                int _codecModeNumberNamesIndex;
+                int _typeOfServiceIndex;
 
                 _iniFilePath = _iniFile.GetIniFile_FullPath();
 
@@ -2116,7 +2116,7 @@ namespace Lorravo.Configuration
                 // IgClientCodecCorrespondingValues, not a display name.
                 _iniFile.WriteKey(_iniFilePath, _hardwareCodecIniCategoryName, _igClientCodecIniKey, _igClientCodec);
 
-                _codecModeNumberNamesIndex = 0;
+                _typeOfServiceIndex = 0;
                 int i = -1;
                 // A type that is not in the list is saved as index 0, Default.
                 foreach (string typeName in _igClientTypesOfService)
@@ -2124,11 +2124,11 @@ namespace Lorravo.Configuration
                     i++;
                     if (typeName == _igClientTypeOfService)
                     {
-                        _codecModeNumberNamesIndex = i;
+                        _typeOfServiceIndex = i;
                         break;
                     }
                 }
-                _iniFile.WriteKey(_iniFilePath, _hardwareTypeOfServiceIniCategoryName, _igClientTypeOfServiceIniKey, _codecModeNumberNamesIndex.ToString());
+                _iniFile.WriteKey(_iniFilePath, _hardwareTypeOfServiceIniCategoryName, _igClientTypeOfServiceIniKey, _typeOfServiceIndex.ToString());
                 _returnValue = true;
             }
             catch
