@@ -769,6 +769,8 @@ namespace Lorravo.Configuration
             // The values must follow the table's column order: gateway, IP, control port, H323
             // port, and default set to false.
             rows.Add(NewGatewayNumber(), NewIPAddress(), _optionsLoader.IntuitionGatewayRemoteMsgPortDefault, _optionsLoader.IntuitionGatewayH232PortINIDefault, false);
+            // Mono raises no RowsAdded for a row added to the bound table.
+            CheckIfCanDelete();
             ContentChanged(sender, e);
         }
 
@@ -807,7 +809,9 @@ namespace Lorravo.Configuration
                     CopyOfParentConfigFormCommon.ApplicationTitle + " - Configuration - " + CopyOfParentConfigFormCommon.ConfigType + " - Delete Intuition Gateway",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    dataGridViewIntuitionGateways.Rows.Remove(dataGridViewIntuitionGateways.CurrentRow);
+                    // The row leaves the bound table; under Mono, Rows.Remove takes the grid's row only.
+                    _optionsLoader.IntuitionGatewaysDataTable.Rows.Remove(((DataRowView)dataGridViewIntuitionGateways.CurrentRow.DataBoundItem).Row);
+                    ContentChanged(sender, e);
                 }
             }
         }
@@ -833,6 +837,8 @@ namespace Lorravo.Configuration
                 IsAnAvailableOption = true;
                 dataGridViewIntuitionGateways.Enabled = true;
                 buttonAddGateway.Enabled = true;
+                // Also after Load: Mono raises RowsAdded while binding, before the grid counts its rows.
+                CheckIfCanDelete();
                 foreach (DataGridViewColumn column in dataGridViewIntuitionGateways.Columns)
                 {
                     column.DefaultCellStyle.BackColor = System.Drawing.Color.White;
@@ -843,8 +849,6 @@ namespace Lorravo.Configuration
                 IsAnAvailableOption = false;
                 dataGridViewIntuitionGateways.Enabled = false;
                 buttonAddGateway.Enabled = false;
-                // The delete button is not re-enabled in the branch above. Only CheckIfCanDelete
-                // turns it back on, when rows are added or removed.
                 buttonDeleteGateway.Enabled = false;
                 foreach (DataGridViewColumn column in dataGridViewIntuitionGateways.Columns)
                 {

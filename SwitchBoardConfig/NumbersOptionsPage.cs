@@ -480,10 +480,13 @@ namespace Lorravo.Configuration
             if (dataGridViewNumberPlan.CurrentRow == null)
                 return;
             dataGridViewNumberPlan.CurrentRow.Selected = true;
-            // The row is only removed on Yes. Removing the grid row also removes the bound row
-            // from the loader's table.
+            // The row is only removed on Yes, from the loader's table that the grid shows; under
+            // Mono, removing the grid row leaves the table's row in place.
             if (MessageBox.Show("Do you wish to delete this Number Plan? " + dataGridViewNumberPlan.CurrentRow.Cells[0].Value.ToString(), CopyOfParentConfigFormCommon.ApplicationTitle + " - Configuration - " + CopyOfParentConfigFormCommon.ConfigType + " - Delete Number Plan", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                dataGridViewNumberPlan.Rows.Remove(dataGridViewNumberPlan.CurrentRow);
+            {
+                _optionsLoader.NumberPlanDataTable.Rows.Remove(((System.Data.DataRowView)dataGridViewNumberPlan.CurrentRow.DataBoundItem).Row);
+                ContentChanged(sender, e);
+            }
         }
 
         private void SelectRows()

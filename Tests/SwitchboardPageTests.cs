@@ -79,6 +79,20 @@ namespace Lorravo.Tests
             Assert.Equal(2, gateways.Rows.Count);
             Assert.Equal(40000, gateways.Rows[1][loader.IntuitionGatewayRemoteMsgPortColumnName]);
             Assert.Equal(new object[] { false, true }, gateways.Rows.Cast<DataRow>().Select(row => row[loader.IntuitionGatewayIsDefaultColumnName]));
+
+            // With gateways in use, the page loaded from the file deletes the selected gateway.
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SwitchboardKey))
+                key.SetValue("Interface", 3);
+            page = Dialog.Switchboard<IntuitionGatewayOptionsPage>();
+            grid = Private.Field<DataGridView>(page, "dataGridViewIntuitionGateways");
+            grid.CurrentCell = grid[0, 0];
+            Modal.Answer(() => Private.Field<Button>(page, "buttonDeleteGateway").PerformClick(), dialog => dialog.DialogResult = DialogResult.Yes);
+            Assert.True(page.Save());
+
+            string ini = File.ReadAllText(Path.Combine(dataDirectory, "IPAGW.ini"));
+            Assert.Contains("NoOfGateWay=1", ini);
+            Assert.DoesNotContain("[GateWay1]", ini);
+            Assert.Equal(new object[] { (short)2 }, Loader(Plugins.Switchboard().Page<IntuitionGatewayOptionsPage>()).IntuitionGatewaysDataTable.Rows.Cast<DataRow>().Select(row => row[loader.IntuitionGatewayColumnName]));
         }
 
         [Fact]
@@ -242,6 +256,17 @@ namespace Lorravo.Tests
             DataTable plans = Loader(reloaded).NumberPlanDataTable;
             Assert.Equal(new[] { "2XXX", "9#" }, plans.Rows.Cast<DataRow>().Select(row => row[loader.NumberPlanColumnName]));
             Assert.Equal(2, Machine.Value(SwitchboardKey, "NumberPlanEntries"));
+
+            // The page loaded from the registry deletes the selected plan.
+            page = Dialog.Switchboard<NumbersOptionsPage>();
+            grid = Private.Field<DataGridView>(page, "dataGridViewNumberPlan");
+            grid.CurrentCell = grid[0, 0];
+            Modal.Answer(() => Private.Field<Button>(page, "buttonDeleteNumberPlan").PerformClick(), dialog => dialog.DialogResult = DialogResult.Yes);
+            Assert.True(page.Save());
+
+            Assert.Equal("9#", Machine.Value(SwitchboardKey, "NumberPlan0000"));
+            Assert.Null(Machine.Value(SwitchboardKey, "NumberPlan0001"));
+            Assert.Equal(1, Machine.Value(SwitchboardKey, "NumberPlanEntries"));
         }
 
         [Fact]
